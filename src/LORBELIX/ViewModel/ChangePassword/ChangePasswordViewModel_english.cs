@@ -1,0 +1,242 @@
+using System;
+using System.Configuration;
+using System.Text;
+using LORBELIX.ViewModel.Common;
+
+namespace LORBELIX.ViewModel.ChangePassword
+{
+    class ChangePasswordViewModel_english : NotificationObject
+    {
+        ChangePasswordModel_english obj = new ChangePasswordModel_english();
+
+        ReadWrite readWrite = new ReadWrite();
+
+        public static string MD5Encrypt16(string password)
+        {
+            System.Security.Cryptography.MD5CryptoServiceProvider md5 = new System.Security.Cryptography.MD5CryptoServiceProvider();
+
+            string t2 = BitConverter.ToString(md5.ComputeHash(Encoding.Default.GetBytes(password)), 4, 8);
+
+            t2 = t2.Replace("-", "");
+
+            return t2;
+        }
+
+        private BaseCommand reset_Password;
+        public BaseCommand Reset_Password
+        {
+            get
+            {
+                if (reset_Password == null)
+                {
+                    reset_Password = new BaseCommand((o) =>
+                    {
+                        readWrite.Registry_Set("user", MD5Encrypt16("123456"));
+                        System.Windows.MessageBox.Show("Reset succeeded！", " ", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.None);
+
+                        ChangePasswordToClose = true;
+                    });
+                }
+                return reset_Password;
+            }
+        }
+
+        public BaseCommand change_password_Loaded;
+
+        public BaseCommand Change_password_Loaded
+        {
+            get
+            {
+                if (change_password_Loaded == null)
+                {
+                    change_password_Loaded = new BaseCommand((o) =>
+                    {
+
+                    });
+                }
+                return change_password_Loaded;
+            }
+        }
+
+
+        private bool changepasswordtoClose;
+
+        public bool ChangePasswordToClose
+        {
+            get { return changepasswordtoClose; }
+            set
+            {
+                changepasswordtoClose = value;
+                if (changepasswordtoClose == true)
+                    RaisePropertyChanged("ChangePasswordToClose");
+            }
+        }
+
+
+        private BaseCommand enterdown;
+
+        public BaseCommand Enterdown
+        {
+            get
+            {
+                if (enterdown == null)
+                {
+                    enterdown = new BaseCommand((o) =>
+                    {
+                        if (NewPassword.Equals(ConfirmPassword))
+                        {
+                            if (NewPassword == "")
+                            {
+                                 System.Windows.MessageBox.Show("The new password cannot be empty！", " ", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.None);
+                                return;
+                            }
+                            else
+                            {
+                                if (readWrite.Registry_get("user").Equals(MD5Encrypt16(OriginalPassword)))
+                                {
+                                    readWrite.Registry_Set("user", MD5Encrypt16(NewPassword));
+                                    System.Windows.MessageBox.Show("Modify the success！", " ", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.None);
+                                    ChangePasswordToClose = true;
+
+                                }
+                                else if(readWrite.Registry_get("admin").Equals(MD5Encrypt16(OriginalPassword)))
+                                {
+                                    readWrite.Registry_Set("admin", MD5Encrypt16(NewPassword));
+                                    System.Windows.MessageBox.Show("Modify the success！", " ", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.None);
+                                    ChangePasswordToClose = true;
+                                }
+                                else
+                                {
+                                    System.Windows.MessageBox.Show("The old password is incorrect！", " ", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.None);
+                                }
+                                ConfigurationManager.RefreshSection("appSettings");
+                            }
+
+                        }
+                        else
+                        {
+                            System.Windows.MessageBox.Show("The two passwords are different！", " ", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.None);
+
+                        }
+                    });
+                }
+                return enterdown;
+            }
+        }
+
+        private BaseCommand changepasswordClick;
+
+        public BaseCommand ChangePasswordClick
+        {
+            get
+            {
+                if (changepasswordClick == null)
+                {
+                    changepasswordClick = new BaseCommand((o) =>
+                    {
+                        if (NewPassword.Equals(ConfirmPassword))
+                        {
+                            if (NewPassword == "")
+                            {
+                                System.Windows.MessageBox.Show("The new password cannot be empty！", " ", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.None);
+                                return;
+                            }
+                            else
+                            {
+                                if (readWrite.Registry_get("user").Equals(MD5Encrypt16(OriginalPassword)))
+                                {
+                                    readWrite.Registry_Set("user", MD5Encrypt16(NewPassword));
+                                    System.Windows.MessageBox.Show("Modify the success！", " ", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.None);
+                                    ChangePasswordToClose = true;
+
+                                }
+                                else if(readWrite.Registry_get("admin").Equals(MD5Encrypt16(OriginalPassword)))
+                                {
+                                    readWrite.Registry_Set("admin", MD5Encrypt16(NewPassword));
+                                    System.Windows.MessageBox.Show("Modify the success！", " ", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.None);
+                                    ChangePasswordToClose = true;
+                                }
+                                else
+                                {
+                                    System.Windows.MessageBox.Show("The old password is incorrect！", " ", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.None);
+                                }
+                                ConfigurationManager.RefreshSection("appSettings");
+                            }
+
+                        }
+                        else
+                        {
+                            System.Windows.MessageBox.Show("The two passwords are different！", " ", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.None);
+
+                        }
+                    });
+                }
+                return changepasswordClick;
+            }
+        }
+
+        public string OriginalPassword
+        {
+            get
+            {
+                if (obj.OriginalPassword != null)
+                {
+                    return obj.OriginalPassword;
+                }
+                else;
+                {
+                    return "";
+                }
+            }
+
+            set
+            {
+                obj.OriginalPassword = value;
+                RaisePropertyChanged("OriginalPassword");
+            }
+        }
+
+        public string NewPassword
+        {
+            get
+            {
+                if (obj.NewPassword != null)
+                {
+                    return obj.NewPassword;
+                }
+                else;
+                {
+                    return "";
+                }
+            }
+
+            set
+            {
+                obj.NewPassword = value;
+                RaisePropertyChanged("NewPassword");
+            }
+        }
+
+        public string ConfirmPassword
+        {
+            get
+            {
+                if (obj.ConfirmPassword != null)
+                {
+                    return obj.ConfirmPassword;
+                }
+                else;
+                {
+                    return "";
+                }
+            }
+
+            set
+            {
+                obj.ConfirmPassword = value;
+                RaisePropertyChanged("ConfirmPassword");
+            }
+        }
+
+    }
+}

@@ -1,0 +1,7 @@
+namespace LORBELIX.ViewModel.Common
+{
+    public interface IValidationExceptionHandler
+    {
+        bool IsValid { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace LORBELIX.ViewModel.Common
+{
+    class EmitterScanMode
+    {
+        public string 扫描模式 { get; set; }
+    }
+}
