@@ -1015,8 +1015,8 @@ namespace LORBELIX.ViewModel.Main
         #endregion 控制按钮上色
 
         //设置列表元素
-        public ObservableCollection<MainModel> items = new ObservableCollection<MainModel>();
-        public ObservableCollection<MainModel> Items
+        public ObservableCollection<MainModel_english> items = new ObservableCollection<MainModel_english>();
+        public ObservableCollection<MainModel_english> Items
         {
             get
             {
@@ -1050,7 +1050,7 @@ namespace LORBELIX.ViewModel.Main
             }
             return true;
         }
-        MainModel obj = new MainModel();
+        MainModel_english obj = new MainModel_english();
 
         ReadWrite readWrite = new ReadWrite();
 
@@ -1762,12 +1762,12 @@ namespace LORBELIX.ViewModel.Main
                                                                 {
                                                                     if (s_light[i - 1] == '1')
                                                                     {
-                                                                        Items.Add(new MainModel { Color = "#fc1e1e", Tag = i.ToString(), width = 20 });
+                                                                        Items.Add(new MainModel_english { Color = "#fc1e1e", Tag = i.ToString(), width = 20 });
                                                                     }
                                                                     else
                                                                     {
                                                                         Shading++;
-                                                                        Items.Add(new MainModel { Color = "Gray", Tag = i.ToString(), width = 20 });
+                                                                        Items.Add(new MainModel_english { Color = "Gray", Tag = i.ToString(), width = 20 });
                                                                     }
 
                                                                     light_num++;
@@ -5177,12 +5177,12 @@ namespace LORBELIX.ViewModel.Main
                             {
                                 if (s_light[i - 1] == '1')
                                 {
-                                    Items.Add(new MainModel { Color = "#fc1e1e", Tag = i.ToString(), width = 20 });
+                                    Items.Add(new MainModel_english { Color = "#fc1e1e", Tag = i.ToString(), width = 20 });
                                 }
                                 else
                                 {
                                     Shading++;
-                                    Items.Add(new MainModel { Color = "Gray", Tag = i.ToString(), width = 20 });
+                                    Items.Add(new MainModel_english { Color = "Gray", Tag = i.ToString(), width = 20 });
                                 }
 
                                 light_num++;

@@ -58,7 +58,7 @@ namespace LORBELIX.ViewModel.Common
 
             foreach (string keyName in subkeyNames)
             {
-                if (keyName == "LORBELIX")
+                if (string.Equals(keyName, "LORBELIX", StringComparison.OrdinalIgnoreCase))
                 {
                     retkey.Close();
                     LocalMachine.Close();
