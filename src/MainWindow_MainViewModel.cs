@@ -3506,7 +3506,7 @@ namespace LORBELIX.ViewModel.Main
                     case "0.04-30s":
                         obj.writedata[10] = "03";
                         break;
-                    case "无规定":
+                    case "0.04-无规定":
                         obj.writedata[10] = "04";
                         break;
                 }
@@ -4113,8 +4113,8 @@ namespace LORBELIX.ViewModel.Main
                 ByPassFunction bypass_function = new ByPassFunction
                 {
                     旁通上限 = Bypass_cap,
-                    旁通撤销时限 = Bypass_undo_hysteresis,
-                    旁通撤销迟滞 = Time_limit_for_bypass_revocation,
+                    旁通撤销时限 = Time_limit_for_bypass_revocation,
+                    旁通撤销迟滞 = Bypass_undo_hysteresis,
                     旁通模式 = s1,
                     旁通触发时差 = Bypass_triggers_jet_lag,
                     有无先后顺序 = Input_sequence
@@ -5751,7 +5751,7 @@ namespace LORBELIX.ViewModel.Main
                     case "0.04-30s":
                         obj.writedata[10] = "03";
                         break;
-                    case "无规定":
+                    case "0.04-无规定":
                         obj.writedata[10] = "04";
                         break;
                 }

@@ -1975,10 +1975,10 @@ namespace LORBELIX.ViewModel.Main
                 }
                 switch (Input_sequence)
                 {
-                    case "有先后顺序":
+                    case "Required sequence":
                         obj.writedata[34] = "00";
                         break;
-                    case "无先后顺序":
+                    case "No sequence":
                         obj.writedata[34] = "01";
                         break;
                 }
@@ -2647,7 +2647,7 @@ namespace LORBELIX.ViewModel.Main
                 {
                     str = "输入触发/时限撤销";
                 }
-                ByPassFunction ByPassFunction = new ByPassFunction() { 旁通上限 = Bypass_cap, 旁通撤销时限 = Bypass_undo_hysteresis, 旁通撤销迟滞 = Time_limit_for_bypass_revocation, 旁通模式 = str, 旁通触发时差 = Bypass_triggers_jet_lag, 有无先后顺序 = Input_sequence };
+                ByPassFunction ByPassFunction = new ByPassFunction() { 旁通上限 = Bypass_cap, 旁通撤销时限 = Time_limit_for_bypass_revocation, 旁通撤销迟滞 = Bypass_undo_hysteresis, 旁通模式 = str, 旁通触发时差 = Bypass_triggers_jet_lag, 有无先后顺序 = Input_sequence };
                 emitter.时序选择 = emitterScanMode;
                 emitter.超控功能 = bypass;
                 emitter.旁通功能 = ByPassFunction;
@@ -4015,7 +4015,7 @@ namespace LORBELIX.ViewModel.Main
                             Bypass_triggers_jet_lag = "0.04-30s";
                             break;
                         case 4:
-                            Bypass_triggers_jet_lag = "0.04-No provisions";
+                            Bypass_triggers_jet_lag = "No provisions";
                             break;
                     }
                     Bypass_triggers_jet_lag_set = obj.writedata;
@@ -4367,10 +4367,10 @@ namespace LORBELIX.ViewModel.Main
                     }
                     switch (Input_sequence)
                     {
-                        case "有先后顺序":
+                        case "Required sequence":
                             obj.writedata[34] = "00";
                             break;
-                        case "无先后顺序":
+                        case "No sequence":
                             obj.writedata[34] = "01";
                             break;
                     }
