@@ -12,10 +12,11 @@ namespace LORBELIX.Tests
         public void Login_Loaded_seeds_an_empty_registry_and_keeps_a_stored_password()
         {
             TestRegistry.Empty();
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
             Thread.CurrentThread.CurrentCulture = new CultureInfo("zh-CN");
-
             var login = new LoginViewModel();
             login.Login_Loaded.Execute(null);
+            Thread.CurrentThread.CurrentCulture = culture;
 
             Assert.Equal("52D0", TestRegistry.Get("user"));
             Assert.Equal("7EA2", TestRegistry.Get("admin"));
