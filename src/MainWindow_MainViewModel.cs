@@ -5568,7 +5568,7 @@ namespace LORBELIX.ViewModel.Main
                 }
                 s1 += Convert.ToInt32(s2, 2).ToString("X");
             }
-            s1.PadRight(s1.Length + (s1.Length % 2 != 0 ? 1 : 0), 'F');
+            s1 = s1.PadRight(s1.Length + (s1.Length % 2 != 0 ? 1 : 0), 'F');
             int k = 0;
             for (int i = 0; i < s1.Length; i += 8)
             {

@@ -26,6 +26,13 @@ namespace LORBELIX.Tests
             new ReadWrite().Registry_Set("user", "ABCD");
             new LoginViewModel().Login_Loaded.Execute(null);
             Assert.Equal("ABCD", TestRegistry.Get("user"));
+
+            // 语言菜单先于登录: the key holds only the language
+            TestRegistry.Empty();
+            new ReadWrite().Registry_Set("language", "english");
+            new LoginViewModel().Login_Loaded.Execute(null);
+            Assert.Equal(new Encryption().MD5Encrypt16("1234"), new ReadWrite().Registry_get("user")); // LoginClick's test
+            Assert.Equal("7EA2", TestRegistry.Get("admin"));
         }
     }
 }

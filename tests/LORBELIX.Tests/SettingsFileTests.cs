@@ -13,6 +13,13 @@ namespace LORBELIX.Tests
                 items.Add(new MainModel_english { Color = colors[i], Tag = (i + 1).ToString(), width = 20 });
         }
 
+        /// <summary>A receiver frame read from the device, all its data bytes 00.</summary>
+        static void ReadFrame(object viewModel)
+        {
+            var obj = (MainModel_english)viewModel.GetType().GetField("obj", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(viewModel);
+            obj.writedata = ("F4 40 03 38" + string.Concat(System.Linq.Enumerable.Repeat(" 00", 58))).Split(' ');
+        }
+
         [Fact]
         public void WriteJson_gives_the_emitter_or_receiver_of_the_selected_tab()
         {
@@ -50,6 +57,29 @@ namespace LORBELIX.Tests
 
             zh.IsSelected_right = false;
             Assert.Null(zh.WriteJson());
+
+            // 接收机已连接: Receive.s holds the frame read from the device, with the beam mask in bytes 20-23
+            State.Grating_connection_state = 2;
+            var twelve = new MainViewModel
+            {
+                IsSelected_right = true, Channel_number_receive = 12, Scanning_mode_receive = 1, Start_manual = 1, Restart_manual = 1, Output_self_diagnosis = 1,
+                Peripheral_monitoring = "无EDM功能", Floating_shield_mode = 1, Floating_shield_num = "0", Fixed_shielding_mode = 1
+            };
+            AddBeams(twelve.Items, "#54eb7d", "#54eb7d", "#54eb7d", "#54eb7d", "Gray", "Gray", "Gray", "Gray", "#54eb7d", "#54eb7d", "#54eb7d", "#54eb7d");
+            ReadFrame(twelve);
+            string[] frame = ((Receive)twelve.WriteJson()).s.Split(' ');
+            var twelve_english = new MainViewModel_english
+            {
+                IsSelected_right = true, Connect_the_grating = "Disconnect", Channel_number_receive = 12, Scanning_mode_receive = 1, Start_manual = 1, Restart_manual = 1,
+                Output_self_diagnosis = 1, Peripheral_monitoring = "No EDM function", Floating_shield_mode = 1, Floating_shield_num = "0", Fixed_shielding_mode = 1
+            };
+            foreach (var beam in twelve.Items)
+                twelve_english.Items.Add(beam);
+            ReadFrame(twelve_english);
+            string[] frame_english = ((Receive)twelve_english.WriteJson()).s.Split(' ');
+            State.Grating_connection_state = null;
+            Assert.Equal("00 00 FF 0F", string.Join(" ", frame, 20, 4));
+            Assert.Equal("00 00 FF 0F", string.Join(" ", frame_english, 20, 4));
 
             var en = new MainViewModel_english { IsSelected_right = true, Channel_number_receive = 3, Start_manual = 2, Restart_manual = 1, Floating_shield_num = "1" };
             AddBeams(en.Items, "Gray", "#54eb7d", "Gray");

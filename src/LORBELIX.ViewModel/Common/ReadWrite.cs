@@ -45,7 +45,7 @@ namespace LORBELIX.ViewModel.Common
             return s1;
         }
         /// <summary>
-        /// 判断注册表是否存在     
+        /// 判断注册表是否存在(已存密码)     
         /// </summary>
         /// <returns></returns>
         public bool IsRegeditItemExist()
@@ -58,7 +58,7 @@ namespace LORBELIX.ViewModel.Common
 
             foreach (string keyName in subkeyNames)
             {
-                if (string.Equals(keyName, "LORBELIX", StringComparison.OrdinalIgnoreCase))
+                if (string.Equals(keyName, "LORBELIX", StringComparison.OrdinalIgnoreCase) && retkey.OpenSubKey(keyName).GetValue("admin") != null)
                 {
                     retkey.Close();
                     LocalMachine.Close();

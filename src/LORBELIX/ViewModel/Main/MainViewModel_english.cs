@@ -1150,7 +1150,7 @@ namespace LORBELIX.ViewModel.Main
                             if (obj.Sampling_status == 2)
                             {
                                 int shield_num = 0;
-                                for (int i = 0; i < Items.Count; i++)
+                                for (int i = 1; i < Items.Count; i++)
                                 {
                                     if (Items[i].Color == "#fc1e1e")
                                     {
@@ -1163,7 +1163,7 @@ namespace LORBELIX.ViewModel.Main
                                 }
                                 else
                                 {
-                                    for (int i = 0; i < Items.Count; i++)
+                                    for (int i = 1; i < Items.Count; i++)
                                     {
                                         if (Items[i].Color == "#fc1e1e")
                                         {
@@ -4199,7 +4199,7 @@ namespace LORBELIX.ViewModel.Main
 
                     strstate += (Convert.ToInt32(t0, 2)).ToString("X");
                 }
-                strstate.PadRight(strstate.Length + (strstate.Length % 2 != 0 ? 1 : 0), 'F');
+                strstate = strstate.PadRight(strstate.Length + (strstate.Length % 2 != 0 ? 1 : 0), 'F');
                 int result = 0;
                 for (int i = 0; i < strstate.Length; i = i + 8)
                 {
