@@ -1071,7 +1071,7 @@ namespace LORBELIX.ViewModel.Main
                         
                         try
                         {
-                           queue.Enqueue(recbuf);
+                           lock (queue) queue.Enqueue(recbuf);
                         }
                         catch { }
                     }
@@ -1115,7 +1115,8 @@ namespace LORBELIX.ViewModel.Main
                             state1 = 0;
                             state2 = 0;
                         }
-                        byte[] recbuf = queue.Dequeue();
+                        byte[] recbuf;
+                        lock (queue) recbuf = queue.Dequeue();
 
                         string s = "";
                         int len = recbuf.Length;
@@ -2358,7 +2359,7 @@ namespace LORBELIX.ViewModel.Main
                         ReadData();
                         obj.Sampling_status = 0;
                         State.tread_state = true;
-                        queue.Clear();
+                        lock (queue) queue.Clear();
                         Thread thread = new Thread(ReadQueue);
                         thread.IsBackground = true;
                         thread.Start();
@@ -4269,53 +4270,60 @@ namespace LORBELIX.ViewModel.Main
                         Nullable<bool> result = dlg.ShowDialog();
                         if (result == true)
                         {
-                            string json = System.IO.File.ReadAllText(dlg.FileName);
-                            if (json == null || json == "")
+                            try
                             {
-                                MessageBox.Show("打开文件错误", " ", MessageBoxButton.OK, MessageBoxImage.None);
-                                return;
-                            }
-                            var person1 = Newtonsoft.Json.JsonConvert.DeserializeObject<Emitter>(json);
-
-
-                            if (person1.旁通功能 == null)
-                            {
-                                Receive person2 = Newtonsoft.Json.JsonConvert.DeserializeObject<Receive>(json);
-                                if (Connect_the_grating == "断开光栅")
+                                string json = System.IO.File.ReadAllText(dlg.FileName);
+                                if (json == null || json == "")
                                 {
-                                    if (IsSelected_left == true)
+                                    MessageBox.Show("打开文件错误", " ", MessageBoxButton.OK, MessageBoxImage.None);
+                                    return;
+                                }
+                                var person1 = Newtonsoft.Json.JsonConvert.DeserializeObject<Emitter>(json);
+
+
+                                if (person1.旁通功能 == null)
+                                {
+                                    Receive person2 = Newtonsoft.Json.JsonConvert.DeserializeObject<Receive>(json);
+                                    if (Connect_the_grating == "断开光栅")
                                     {
-                                        MessageBox.Show("打开文件错误", " ", MessageBoxButton.OK, MessageBoxImage.None);
-                                        return;
+                                        if (IsSelected_left == true)
+                                        {
+                                            MessageBox.Show("打开文件错误", " ", MessageBoxButton.OK, MessageBoxImage.None);
+                                            return;
+                                        }
+                                        else
+                                        {
+                                            ReadJson<Receive>(person2);
+                                        }
                                     }
                                     else
                                     {
-                                        ReadJson<Receive>(person2);
+                                        ReadJson(person2);
                                     }
                                 }
                                 else
                                 {
-                                    ReadJson(person2);
-                                }
-                            }
-                            else
-                            {
-                                if (Connect_the_grating == "断开光栅")
-                                {
-                                    if (IsSelected_right == true)
+                                    if (Connect_the_grating == "断开光栅")
                                     {
-                                        MessageBox.Show("打开文件错误", " ", MessageBoxButton.OK, MessageBoxImage.None);
-                                        return;
+                                        if (IsSelected_right == true)
+                                        {
+                                            MessageBox.Show("打开文件错误", " ", MessageBoxButton.OK, MessageBoxImage.None);
+                                            return;
+                                        }
+                                        else
+                                        {
+                                            ReadJson<Emitter>(person1);
+                                        }
                                     }
                                     else
                                     {
                                         ReadJson<Emitter>(person1);
                                     }
                                 }
-                                else
-                                {
-                                    ReadJson<Emitter>(person1);
-                                }
+                            }
+                            catch
+                            {
+                                MessageBox.Show("打开文件错误", " ", MessageBoxButton.OK, MessageBoxImage.None);
                             }
                         }
                     });

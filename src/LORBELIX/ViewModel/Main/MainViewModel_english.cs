@@ -426,7 +426,7 @@ namespace LORBELIX.ViewModel.Main
                             ReadData();
                             obj.Sampling_status = 0;
                             State.tread_state = true;
-                            queue.Clear();
+                            lock (queue) queue.Clear();
                             Thread thread = new Thread(ReadQueue);
                             thread.IsBackground = true;
                             thread.Start();
@@ -1537,7 +1537,7 @@ namespace LORBELIX.ViewModel.Main
                         obj.com.Read(buffer, 0, count);
                         try
                         {
-                            queue.Enqueue(buffer);
+                            lock (queue) queue.Enqueue(buffer);
                         }
                         catch
                         {
@@ -1592,7 +1592,8 @@ namespace LORBELIX.ViewModel.Main
                             state1 = 0;
                             state2 = 0;
                         }
-                        Byte[] buffer = queue.Dequeue();
+                        Byte[] buffer;
+                        lock (queue) buffer = queue.Dequeue();
                         string str1 = "";
                         for (int i = 0; i < buffer.Length; i++)
                         {
@@ -2765,50 +2766,57 @@ namespace LORBELIX.ViewModel.Main
                         openFile.Filter = "LORBELIX Raster setup file (*.Json)|*.Json";
                         if (openFile.ShowDialog() == true)
                         {
-                            string str = File.ReadAllText(openFile.FileName);
-                            if (str == null || str.Equals(""))
+                            try
+                            {
+                                string str = File.ReadAllText(openFile.FileName);
+                                if (str == null || str.Equals(""))
+                                {
+                                    MessageBox.Show("File opening error", " ", MessageBoxButton.OK, MessageBoxImage.None);
+                                    return;
+                                }
+                                Emitter json = JsonConvert.DeserializeObject<Emitter>(str);
+                                if (json.旁通功能 == null)
+                                {
+                                    Receive json1 = JsonConvert.DeserializeObject<Receive>(str);
+                                    if (Connect_the_grating == "Disconnect")
+                                    {
+                                        if (IsSelected_left)
+                                        {
+                                            MessageBox.Show("File opening error", " ", MessageBoxButton.OK, MessageBoxImage.None);
+                                            return;
+                                        }
+                                        else
+                                            ReadJson<Receive>(json1);
+                                    }
+                                    else
+                                    {
+                                        ReadJson<Receive>(json1);
+                                    }
+
+                                }
+                                else
+                                {
+                                    if (Connect_the_grating == "Disconnect")
+                                    {
+                                        if (IsSelected_right)
+                                        {
+                                            MessageBox.Show("File opening error", " ", MessageBoxButton.OK, MessageBoxImage.None);
+                                            return;
+                                        }
+                                        else
+                                            ReadJson<Emitter>(json);
+                                    }
+                                    else
+                                    {
+                                        ReadJson<Emitter>(json);
+
+                                    }
+
+                                }
+                            }
+                            catch
                             {
                                 MessageBox.Show("File opening error", " ", MessageBoxButton.OK, MessageBoxImage.None);
-                                return;
-                            }
-                            Emitter json = JsonConvert.DeserializeObject<Emitter>(str);
-                            if (json.旁通功能 == null)
-                            {
-                                Receive json1 = JsonConvert.DeserializeObject<Receive>(str);
-                                if (Connect_the_grating == "Disconnect")
-                                {
-                                    if (IsSelected_left)
-                                    {
-                                        MessageBox.Show("File opening error", " ", MessageBoxButton.OK, MessageBoxImage.None);
-                                        return;
-                                    }
-                                    else
-                                        ReadJson<Receive>(json1);
-                                }
-                                else
-                                {
-                                    ReadJson<Receive>(json1);
-                                }
-
-                            }
-                            else
-                            {
-                                if (Connect_the_grating == "Disconnect")
-                                {
-                                    if (IsSelected_right)
-                                    {
-                                        MessageBox.Show("File opening error", " ", MessageBoxButton.OK, MessageBoxImage.None);
-                                        return;
-                                    }
-                                    else
-                                        ReadJson<Emitter>(json);
-                                }
-                                else
-                                {
-                                    ReadJson<Emitter>(json);
-
-                                }
-
                             }
                         }
                     }
