@@ -2,6 +2,7 @@ using System.Globalization;
 using System.Threading;
 using LORBELIX.ViewModel.Common;
 using LORBELIX.ViewModel.Login;
+using LORBELIX.ViewModel.Main;
 using Xunit;
 
 namespace LORBELIX.Tests
@@ -33,6 +34,19 @@ namespace LORBELIX.Tests
             new LoginViewModel().Login_Loaded.Execute(null);
             Assert.Equal(new Encryption().MD5Encrypt16("1234"), new ReadWrite().Registry_get("user")); // LoginClick's test
             Assert.Equal("7EA2", TestRegistry.Get("admin"));
+        }
+
+        [Fact]
+        public void English_window_hides_change_password_after_the_admin_logged_out()
+        {
+            // 管理员登录后退出, 再切换到英文窗口: 修改密码 (and its reset) stays hidden
+            State.useroradmin = true;
+            State.Login_state = false;
+            var en = new MainViewModel_english();
+            en.Main_Loaded.Execute(null);
+            State.tread_state = false;
+            State.useroradmin = false;
+            Assert.Equal("Collapsed", en.Permissions);
         }
     }
 }

@@ -408,6 +408,7 @@ namespace LORBELIX.ViewModel.Main
                             }
                             else
                             {
+                                Permissions = "Collapsed";
                                 LoginContact = "Login";
 
                                 LoginContactIcon = "  \uE612";
