@@ -1060,11 +1060,11 @@ namespace LORBELIX.ViewModel.Main
             try
             {
                 obj.com.ReceivedBytesThreshold = 6;
-                obj.com.DataReceived += new System.IO.Ports.SerialDataReceivedEventHandler((object sender, System.IO.Ports.SerialDataReceivedEventArgs e) =>
+                obj.com.DataReceived += new SerialDataReceivedEventHandler((sender, e) =>
                 {
                     try
                     {
-                        System.Threading.Thread.Sleep(50);
+                        Thread.Sleep(50);
                         int leg = obj.com.BytesToRead;
                         byte[] recbuf = new byte[leg];
                         obj.com.Read(recbuf, 0, leg);
@@ -1089,7 +1089,7 @@ namespace LORBELIX.ViewModel.Main
                 start ^= buf[i];
                 for (int j = 0; j < 8; j++)
                 {
-                    if (((byte)Convert.ToInt32("0x" + start.ToString(), 16) & 1) == 1)
+                    if ((start & 1) == 1)
                     {
                         start >>= 1;
                         start ^= 0xA001;
@@ -1649,8 +1649,8 @@ namespace LORBELIX.ViewModel.Main
 
                                                     Recovery_time = Convert.ToInt32(obj.writedata[13], 16);
                                                     Recovery_time_set = new int[10];
-                                                    Time = Math.Round((double)(Scan_cycle_receive * Response_time / 1000.0), 2);
-                                                    Recovery_time_text = Math.Round((double)(Scan_cycle_receive * Recovery_time / 1000.0), 2);
+                                                    Time = Math.Round(Scan_cycle_receive * Response_time / 1000.0, 2);
+                                                    Recovery_time_text = Math.Round(Scan_cycle_receive * Recovery_time / 1000.0, 2);
 
                                                     Output_self_diagnosis = Convert.ToInt32(obj.writedata[14], 16) + 1;
 
@@ -3611,7 +3611,7 @@ namespace LORBELIX.ViewModel.Main
                 start ^= HEX[i];
                 for (int j = 0; j < 8; j++)
                 {
-                    if (((byte)Convert.ToInt32("0x" + start.ToString(), 16) & 1) == 1)
+                    if ((start & 1) == 1)
                     {
                         start >>= 1;
                         start ^= 0xA001;
@@ -3622,8 +3622,8 @@ namespace LORBELIX.ViewModel.Main
                     }
                 }
             }
-            HEX[HEX.Length - 2] = Convert.ToByte(Convert.ToInt32("0x" + (start % 256).ToString("X2"), 16));
-            HEX[HEX.Length - 1] = Convert.ToByte(Convert.ToInt32("0x" + ((start / 256).ToString("X2")), 16));
+            HEX[HEX.Length - 2] = (byte)(start % 256);
+            HEX[HEX.Length - 1] = (byte)(start / 256);
             string s = "";
 
             for (int j = 0; j < HEX.Length; j++)
@@ -3802,7 +3802,7 @@ namespace LORBELIX.ViewModel.Main
                         start ^= HEX[i];
                         for (int j = 0; j < 8; j++)
                         {
-                            if (((byte)Convert.ToInt32("0x" + start.ToString(), 16) & 1) == 1)
+                            if ((start & 1) == 1)
                             {
                                 start >>= 1;
                                 start ^= 0xA001;
@@ -3813,8 +3813,8 @@ namespace LORBELIX.ViewModel.Main
                             }
                         }
                     }
-                    HEX[HEX.Length - 2] = Convert.ToByte(Convert.ToInt32("0x" + (start % 256).ToString("X2"), 16));
-                    HEX[HEX.Length - 1] = Convert.ToByte(Convert.ToInt32("0x" + ((start / 256).ToString("X2")), 16));
+                    HEX[HEX.Length - 2] = (byte)(start % 256);
+                    HEX[HEX.Length - 1] = (byte)(start / 256);
                     string s = "";
                    
                     for (int j = 0; j < HEX.Length; j++)
@@ -4766,7 +4766,7 @@ namespace LORBELIX.ViewModel.Main
                 start ^= HEX[i];
                 for (int j = 0; j < 8; j++)
                 {
-                    if (((byte)Convert.ToInt32("0x" + start.ToString(), 16) & 1) == 1)
+                    if ((start & 1) == 1)
                     {
                         start >>= 1;
                         start ^= 0xA001;
@@ -4780,8 +4780,8 @@ namespace LORBELIX.ViewModel.Main
             }
 
 
-            HEX[HEX.Length - 2] = Convert.ToByte(Convert.ToInt32("0x" + (start % 256).ToString("X2"), 16));
-            HEX[HEX.Length - 1] = Convert.ToByte(Convert.ToInt32("0x" + ((start / 256).ToString("X2")), 16));
+            HEX[HEX.Length - 2] = (byte)(start % 256);
+            HEX[HEX.Length - 1] = (byte)(start / 256);
             string s = "";
 
             for (int j = 0; j < HEX.Length; j++)
@@ -4850,7 +4850,7 @@ namespace LORBELIX.ViewModel.Main
                 start ^= HEX[i];
                 for (int j = 0; j < 8; j++)
                 {
-                    if (((byte)Convert.ToInt32("0x" + start.ToString(), 16) & 1) == 1)
+                    if ((start & 1) == 1)
                     {
                         start >>= 1;
                         start ^= 0xA001;
@@ -4864,8 +4864,8 @@ namespace LORBELIX.ViewModel.Main
             }
 
 
-            HEX[HEX.Length - 2] = Convert.ToByte(Convert.ToInt32("0x" + (start % 256).ToString("X2"), 16));
-            HEX[HEX.Length - 1] = Convert.ToByte(Convert.ToInt32("0x" + ((start / 256).ToString("X2")), 16));
+            HEX[HEX.Length - 2] = (byte)(start % 256);
+            HEX[HEX.Length - 1] = (byte)(start / 256);
             string s = "";
 
             for (int j = 0; j < HEX.Length; j++)
@@ -4996,7 +4996,7 @@ namespace LORBELIX.ViewModel.Main
         public int main_width;
         public int Main_width
         {
-            get { return (int)main_width; }
+            get { return main_width; }
             set
             {
                 main_width = value;
@@ -5006,7 +5006,7 @@ namespace LORBELIX.ViewModel.Main
         public int main_height;
         public int Main_height
         {
-            get { return (int)main_height; }
+            get { return main_height; }
             set
             {
                 main_height = value;
@@ -5069,8 +5069,8 @@ namespace LORBELIX.ViewModel.Main
 
                 Recovery_time = Convert.ToInt32(obj.writedata[13], 16);
                 Recovery_time_set = new int[10];
-                Time = Math.Round((double)(Scan_cycle_receive *Response_time  / 1000.0), 2);
-                Recovery_time_text=Math.Round((double)(Scan_cycle_receive * Recovery_time / 1000.0), 2);
+                Time = Math.Round(Scan_cycle_receive *Response_time  / 1000.0, 2);
+                Recovery_time_text=Math.Round(Scan_cycle_receive * Recovery_time / 1000.0, 2);
 
                 Output_self_diagnosis = Convert.ToInt32(obj.writedata[14], 16) + 1;
 
@@ -5614,7 +5614,7 @@ namespace LORBELIX.ViewModel.Main
                 start ^= HEX[i];
                 for (int j = 0; j < 8; j++)
                 {
-                    if (((byte)Convert.ToInt32("0x" + start.ToString(), 16) & 1) == 1)
+                    if ((start & 1) == 1)
                     {
                         start >>= 1;
                         start ^= 0xA001;
@@ -5625,8 +5625,8 @@ namespace LORBELIX.ViewModel.Main
                     }
                 }
             }
-            HEX[HEX.Length - 2] = Convert.ToByte(Convert.ToInt32("0x" + (start % 256).ToString("X2"), 16));
-            HEX[HEX.Length - 1] = Convert.ToByte(Convert.ToInt32("0x" + ((start / 256).ToString("X2")), 16));
+            HEX[HEX.Length - 2] = (byte)(start % 256);
+            HEX[HEX.Length - 1] = (byte)(start / 256);
             string s = "";
 
             for (int j = 0; j < HEX.Length; j++)
@@ -5863,7 +5863,7 @@ namespace LORBELIX.ViewModel.Main
                 start ^= HEX[i];
                 for (int j = 0; j < 8; j++)
                 {
-                    if (((byte)Convert.ToInt32("0x" + start.ToString(), 16) & 1) == 1)
+                    if ((start & 1) == 1)
                     {
                         start >>= 1;
                         start ^= 0xA001;
@@ -5874,8 +5874,8 @@ namespace LORBELIX.ViewModel.Main
                     }
                 }
             }
-            HEX[HEX.Length - 2] = Convert.ToByte(Convert.ToInt32("0x" + (start % 256).ToString("X2"), 16));
-            HEX[HEX.Length - 1] = Convert.ToByte(Convert.ToInt32("0x" + ((start / 256).ToString("X2")), 16));
+            HEX[HEX.Length - 2] = (byte)(start % 256);
+            HEX[HEX.Length - 1] = (byte)(start / 256);
             string s = "";
 
             for (int j = 0; j < HEX.Length; j++)

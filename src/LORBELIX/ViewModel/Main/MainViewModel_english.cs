@@ -1564,7 +1564,7 @@ namespace LORBELIX.ViewModel.Main
                 crc_result = crc_result ^ buf[i];
                 for (int j = 0; j < 8; j++)
                 {
-                    if (((byte)Convert.ToInt32("0x" + crc_result.ToString(), 16) & 1) == 1)
+                    if ((crc_result & 1) == 1)
                     {
                         crc_result = crc_result >> 1;
                         crc_result = crc_result ^ 0xA001;
@@ -2101,7 +2101,7 @@ namespace LORBELIX.ViewModel.Main
                 crc_result = crc_result ^ buffer[i];
                 for (int j = 0; j < 8; j++)
                 {
-                    if (((byte)Convert.ToInt32("0x" + crc_result.ToString(), 16) & 1) == 1)
+                    if ((crc_result & 1) == 1)
                     {
                         crc_result = crc_result >> 1;
                         crc_result = crc_result ^ 0xA001;
@@ -2113,8 +2113,8 @@ namespace LORBELIX.ViewModel.Main
                 }
             }
 
-            buffer[buffer.Length - 2] = (byte)Convert.ToInt32("0x" + (crc_result % 256).ToString("X2"), 16);
-            buffer[buffer.Length - 1] = (byte)Convert.ToInt32("0x" + (crc_result / 256).ToString("X2"), 16);
+            buffer[buffer.Length - 2] = (byte)(crc_result % 256);
+            buffer[buffer.Length - 1] = (byte)(crc_result / 256);
             string str1 = "";
             for (int i = 0; i < buffer.Length; i++)
             {
@@ -2307,7 +2307,7 @@ namespace LORBELIX.ViewModel.Main
                         crc_result = crc_result ^ buffer[i];
                         for (int j = 0; j < 8; j++)
                         {
-                            if (((byte)Convert.ToInt32("0x" + crc_result.ToString(), 16) & 1) == 1)
+                            if ((crc_result & 1) == 1)
                             {
                                 crc_result = crc_result >> 1;
                                 crc_result = crc_result ^ 0xA001;
@@ -2318,8 +2318,8 @@ namespace LORBELIX.ViewModel.Main
                             }
                         }
                     }
-                    buffer[buffer.Length - 2] = (byte)Convert.ToInt32("0x" + (crc_result % 256).ToString("X2"), 16);
-                    buffer[buffer.Length - 1] = (byte)Convert.ToInt32("0x" + (crc_result / 256).ToString("X2"), 16);
+                    buffer[buffer.Length - 2] = (byte)(crc_result % 256);
+                    buffer[buffer.Length - 1] = (byte)(crc_result / 256);
                     str1 = "";
                     for (int i = 0; i < buffer.Length; i++)
                     {
@@ -3219,7 +3219,7 @@ namespace LORBELIX.ViewModel.Main
                 crc_result = crc_result ^ buffer[i];
                 for (int j = 0; j < 8; j++)
                 {
-                    if (((byte)Convert.ToInt32("0x" + crc_result.ToString(), 16) & 1) == 1)
+                    if ((crc_result & 1) == 1)
                     {
                         crc_result = crc_result >> 1;
                         crc_result = crc_result ^ 0xA001;
@@ -3231,8 +3231,8 @@ namespace LORBELIX.ViewModel.Main
                 }
             }
 
-            buffer[buffer.Length - 2] = (byte)Convert.ToInt32("0x" + (crc_result % 256).ToString("X2"), 16);
-            buffer[buffer.Length - 1] = (byte)Convert.ToInt32("0x" + (crc_result / 256).ToString("X2"), 16);
+            buffer[buffer.Length - 2] = (byte)(crc_result % 256);
+            buffer[buffer.Length - 1] = (byte)(crc_result / 256);
             string str1 = "";
             for (int i = 0; i < buffer.Length; i++)
             {
@@ -3315,7 +3315,7 @@ namespace LORBELIX.ViewModel.Main
                 crc_result = crc_result ^ buffer[i];
                 for (int j = 0; j < 8; j++)
                 {
-                    if (((byte)Convert.ToInt32("0x" + crc_result.ToString(), 16) & 1) == 1)
+                    if ((crc_result & 1) == 1)
                     {
                         crc_result = crc_result >> 1;
                         crc_result = crc_result ^ 0xA001;
@@ -3326,8 +3326,8 @@ namespace LORBELIX.ViewModel.Main
                     }
                 }
             }
-            buffer[buffer.Length - 2] = (byte)Convert.ToInt32("0x" + (crc_result % 256).ToString("X2"), 16);
-            buffer[buffer.Length - 1] = (byte)Convert.ToInt32("0x" + (crc_result / 256).ToString("X2"), 16);
+            buffer[buffer.Length - 2] = (byte)(crc_result % 256);
+            buffer[buffer.Length - 1] = (byte)(crc_result / 256);
             string str1 = "";
             for (int i = 0; i < buffer.Length; i++)
             {
@@ -4245,7 +4245,7 @@ namespace LORBELIX.ViewModel.Main
                     crc_result = crc_result ^ buffer[i];
                     for (int j = 0; j < 8; j++)
                     {
-                        if (((byte)Convert.ToInt32("0x" + crc_result.ToString(), 16) & 1) == 1)
+                        if ((crc_result & 1) == 1)
                         {
                             crc_result = crc_result >> 1;
                             crc_result = crc_result ^ 0xA001;
@@ -4256,8 +4256,8 @@ namespace LORBELIX.ViewModel.Main
                         }
                     }
                 }
-                buffer[buffer.Length - 2] = (byte)Convert.ToInt32("0x" + (crc_result % 256).ToString("X2"), 16);
-                buffer[buffer.Length - 1] = (byte)Convert.ToInt32("0x" + (crc_result / 256).ToString("X2"), 16);
+                buffer[buffer.Length - 2] = (byte)(crc_result % 256);
+                buffer[buffer.Length - 1] = (byte)(crc_result / 256);
                 string str1 = "";
                 for (int i = 0; i < buffer.Length; i++)
                 {
@@ -4500,7 +4500,7 @@ namespace LORBELIX.ViewModel.Main
                     crc_result = crc_result ^ buffer[i];
                     for (int j = 0; j < 8; j++)
                     {
-                        if (((byte)Convert.ToInt32("0x" + crc_result.ToString(), 16) & 1) == 1)
+                        if ((crc_result & 1) == 1)
                         {
                             crc_result = crc_result >> 1;
                             crc_result = crc_result ^ 0xA001;
@@ -4512,8 +4512,8 @@ namespace LORBELIX.ViewModel.Main
                     }
                 }
 
-                buffer[buffer.Length - 2] = (byte)Convert.ToInt32("0x" + (crc_result % 256).ToString("X2"), 16);
-                buffer[buffer.Length - 1] = (byte)Convert.ToInt32("0x" + (crc_result / 256).ToString("X2"), 16);
+                buffer[buffer.Length - 2] = (byte)(crc_result % 256);
+                buffer[buffer.Length - 1] = (byte)(crc_result / 256);
                 str1 = "";
                 for (int i = 0; i < buffer.Length; i++)
                 {
