@@ -44,11 +44,11 @@ namespace LORBELIX.ViewModel.Main
         private byte[] writedata;
         private int Whether_to_call;
         private bool Successful_connection_status;
-        private int state1;
-        private int state2;
+        private int heartbeatsSent;
+        private int repliesReceived;
         private string[] ports;
-        private System.Timers.Timer dtime3 = new System.Timers.Timer(500);
-        private System.Timers.Timer dtime4 = new System.Timers.Timer(1000);
+        private System.Timers.Timer connectionTimer = new System.Timers.Timer(500);
+        private System.Timers.Timer loginTimer = new System.Timers.Timer(1000);
 
         #region 绑定方法
         private BaseCommand versionInformation;
@@ -124,14 +124,14 @@ namespace LORBELIX.ViewModel.Main
                         else
                             State.Login_state = true;
 
-                        dtime4.Stop();
+                        loginTimer.Stop();
 
                         State.write_state = false;
                         State.tread_state = false;
                         State.Wdata = read();
                         State.The_port_number = Port;
                         State.interfaces = 1;
-                        dtime3.Stop();
+                        connectionTimer.Stop();
                         readWrite.Registry_Set("language", "english");
                         obj.com.Close();
                         WindowManager.Show("MainWindow_english");//转到英语主窗口
@@ -1110,10 +1110,10 @@ namespace LORBELIX.ViewModel.Main
                 {
                     if (queue.Count > 0)
                     {
-                        if (state1 - state2 < 3)
+                        if (heartbeatsSent - repliesReceived < 3)
                         {
-                            state1 = 0;
-                            state2 = 0;
+                            heartbeatsSent = 0;
+                            repliesReceived = 0;
                         }
                         byte[] recbuf;
                         lock (queue) recbuf = queue.Dequeue();
@@ -1148,7 +1148,7 @@ namespace LORBELIX.ViewModel.Main
                                                     Disable = true;
                                                     Grating_state_text = "光栅已连接";
                                                     Connection_state_color = "#54eb7d";
-                                                    state2 = 0; state1 = 0;
+                                                    repliesReceived = 0; heartbeatsSent = 0;
                                                     if (Connect_the_grating == "连接光栅")
                                                     {
 
@@ -1156,12 +1156,12 @@ namespace LORBELIX.ViewModel.Main
                                                         State.Grating_connection_state = 1;
                                                         Permissions_launch = "Visible";
                                                         Permissions_main = "Collapsed";
-                                                        state1 = 0; Grating_state_text = "光栅已连接";
+                                                        heartbeatsSent = 0; Grating_state_text = "光栅已连接";
                                                         Connection_state_color = "#54eb7d";
-                                                        state2 = 0;
+                                                        repliesReceived = 0;
                                                         Connect_the_grating = "断开光栅";
-                                                        dtime3.Stop();
-                                                        dtime3.Start();
+                                                        connectionTimer.Stop();
+                                                        connectionTimer.Start();
                                                         Successful_connection_status = false;
                                                         On_the_line = "Collapsed";
                                                         Please_connection = "Visible";
@@ -1186,7 +1186,7 @@ namespace LORBELIX.ViewModel.Main
                                                     Disable = true;
                                                     Grating_state_text = "光栅已连接";
                                                     Connection_state_color = "#54eb7d";
-                                                    state2 = 0; state1 = 0;
+                                                    repliesReceived = 0; heartbeatsSent = 0;
                                                     if (Connect_the_grating == "连接光栅")
                                                     {
 
@@ -1194,12 +1194,12 @@ namespace LORBELIX.ViewModel.Main
                                                         State.Grating_connection_state = 1;
                                                         Permissions_launch = "Visible";
                                                         Permissions_main = "Collapsed";
-                                                        state1 = 0; Grating_state_text = "光栅已连接";
+                                                        heartbeatsSent = 0; Grating_state_text = "光栅已连接";
                                                         Connection_state_color = "#54eb7d";
-                                                        state2 = 0;
+                                                        repliesReceived = 0;
                                                         Connect_the_grating = "断开光栅";
-                                                        dtime3.Stop();
-                                                        dtime3.Start();
+                                                        connectionTimer.Stop();
+                                                        connectionTimer.Start();
                                                         Successful_connection_status = false;
                                                         On_the_line = "Collapsed";
                                                         Please_connection = "Visible";
@@ -1277,7 +1277,7 @@ namespace LORBELIX.ViewModel.Main
                                                     //是还参数则设置
                                                     Grating_state_text = "光栅已连接";
                                                     Connection_state_color = "#54eb7d";
-                                                    state2++;
+                                                    repliesReceived++;
                                                     obj.writedata = s.Split(' ');
                                                     Sequential_set = obj.writedata;
 
@@ -1533,19 +1533,19 @@ namespace LORBELIX.ViewModel.Main
                                                     Disable = true;
                                                     Grating_state_text = "光栅已连接";
                                                     Connection_state_color = "#54eb7d";
-                                                    state2 = 0;
-                                                    state1 = 0;
+                                                    repliesReceived = 0;
+                                                    heartbeatsSent = 0;
                                                     if (Connect_the_grating == "连接光栅")
                                                     {
 
                                                         ConnectionButtonState();
                                                         Grating_state_text = "光栅已连接";
                                                         Connection_state_color = "#54eb7d";
-                                                        state1 = 0;
-                                                        state2 = 0;
+                                                        heartbeatsSent = 0;
+                                                        repliesReceived = 0;
                                                         State.Grating_connection_state = 2;
                                                         Connect_the_grating = "断开光栅";
-                                                        dtime3.Stop(); dtime3.Start();
+                                                        connectionTimer.Stop(); connectionTimer.Start();
                                                         Successful_connection_status = false;
                                                         On_the_line = "Collapsed";
                                                         Please_connection = "Visible";
@@ -1615,7 +1615,7 @@ namespace LORBELIX.ViewModel.Main
                                                     //是还参数则设置
                                                     Grating_state_text = "光栅已连接";
                                                     Connection_state_color = "#54eb7d";
-                                                    state2++;
+                                                    repliesReceived++;
                                                     obj.writedata = s.Split(' ');
 
                                                     Scanning_mode_receive = int.Parse(obj.writedata[4][0].ToString()) + 1;
@@ -1831,7 +1831,7 @@ namespace LORBELIX.ViewModel.Main
                                                 case 46://光栅盯阵读数据
                                                     Grating_state_text = "光栅已连接";
                                                     Connection_state_color = "#54eb7d";
-                                                    state2++;
+                                                    repliesReceived++;
                                                     int group1 = Channel_number_receive / 32 + (Channel_number_receive % 32 != 0 ? 1 : 0);
                                                     s_light = "";
                                                     for (int i = 0; i < group1; i++)
@@ -2332,13 +2332,13 @@ namespace LORBELIX.ViewModel.Main
                         else
                             Permissions = "Collapsed";
 
-                        dtime4.Elapsed += new ElapsedEventHandler(Count);
-                        dtime4.AutoReset = true;
+                        loginTimer.Elapsed += new ElapsedEventHandler(Count);
+                        loginTimer.AutoReset = true;
                         if (State.Login_state == true)
                         {
                             LoginContact = "退出登录";
                             LoginContactIcon = "  \uE647";
-                            dtime4.Start();
+                            loginTimer.Start();
                         }
                         else
                         {
@@ -2369,9 +2369,9 @@ namespace LORBELIX.ViewModel.Main
                         timer.Tick += readports;
                         timer.Start();
 
-                        dtime3.Elapsed += new ElapsedEventHandler(Connection_status);
-                        dtime3.AutoReset = true;
-                        dtime3.Start();
+                        connectionTimer.Elapsed += new ElapsedEventHandler(Connection_status);
+                        connectionTimer.AutoReset = true;
+                        connectionTimer.Start();
 
                         SerialPorttext = ports;
                         try
@@ -2424,19 +2424,19 @@ namespace LORBELIX.ViewModel.Main
 
         }
         #endregion 查询连接的端口
-        private void Connection_status(object senfer, EventArgs e)
+        private void Connection_status(object sender, EventArgs e)
         {
             try
             {
                 if (State.Grating_connection_state == 1)
                 {
-                    if (state1 - state2 >= 3)
+                    if (heartbeatsSent - repliesReceived >= 3)
                     {
                         Grating_state_text = "光栅未连接";
                         Connection_state_color = "Gray";
                     }
                     
-                    state1++;
+                    heartbeatsSent++;
                     String dataString = "F4 50 01 00 33 95";
                     string[] hexStr = dataString.Trim().Split(' ');
                     byte[] HEX = new byte[hexStr.Length];
@@ -2453,13 +2453,13 @@ namespace LORBELIX.ViewModel.Main
                 }
                 else if (State.Grating_connection_state == 2)
                 {
-                    if (state1 - state2 >= 3)
+                    if (heartbeatsSent - repliesReceived >= 3)
                     {
                         Grating_state_text = "光栅未连接";
                         Connection_state_color = "Gray";
                     }
                    
-                    state1++;
+                    heartbeatsSent++;
                     String dataString = "F4 40 01 00 32 50";
                     string[] hexStr = dataString.Trim().Split(' ');
                     byte[] HEX = new byte[hexStr.Length];
@@ -2567,8 +2567,8 @@ namespace LORBELIX.ViewModel.Main
                     {
                         HEX[i] = Convert.ToByte("0x" + hexStr[i], 16);
                     }
-                    dtime3.Stop();
-                    dtime3.Start();
+                    connectionTimer.Stop();
+                    connectionTimer.Start();
                     obj.com.Write(HEX, 0, hexStr.Length);
 
                     Thread.Sleep(250);
@@ -2587,8 +2587,8 @@ namespace LORBELIX.ViewModel.Main
                         {
                             HEX1[i] = Convert.ToByte("0x" + hexStr1[i], 16);
                         }
-                        dtime3.Stop();
-                        dtime3.Start();
+                        connectionTimer.Stop();
+                        connectionTimer.Start();
                         obj.com.Write(HEX1, 0, hexStr1.Length);
                     }
                     catch (Exception) { }
@@ -2615,8 +2615,8 @@ namespace LORBELIX.ViewModel.Main
                 {
                     HEX[i] = Convert.ToByte("0x" + hexStr[i], 16);
                 }
-                dtime3.Stop();
-                dtime3.Start();
+                connectionTimer.Stop();
+                connectionTimer.Start();
                 obj.com.Write(HEX, 0, hexStr.Length);
                 System.Timers.Timer timetask = new System.Timers.Timer(1000);
                 timetask.Elapsed += new ElapsedEventHandler(DisconnectTiming);
@@ -2624,7 +2624,7 @@ namespace LORBELIX.ViewModel.Main
                 Successful_connection_status = true;
                 timetask.Enabled = true;
                 timetask.Start();
-                dtime3.Stop();
+                connectionTimer.Stop();
             }
             catch (Exception) { }
             finally
@@ -2665,8 +2665,8 @@ namespace LORBELIX.ViewModel.Main
                                     {
                                         HEX[i] = Convert.ToByte("0x" + hexStr[i], 16);
                                     }
-                                    dtime3.Stop();
-                                    dtime3.Start();
+                                    connectionTimer.Stop();
+                                    connectionTimer.Start();
                                     obj.com.Write(HEX, 0, hexStr.Length);
                                 }
                                 catch (Exception)
@@ -2748,7 +2748,7 @@ namespace LORBELIX.ViewModel.Main
                     Please_connection = "Visible";
                     On_the_line = "Collapsed";
                     Start_sampling = "开始采样";
-                    dtime3.Stop();
+                    connectionTimer.Stop();
                     String dataString = "F4 40 06 00 30 60";
                     string[] hexStr = dataString.Trim().Split(' ');
                     byte[] HEX = new byte[hexStr.Length];
@@ -2756,8 +2756,8 @@ namespace LORBELIX.ViewModel.Main
                     {
                         HEX[i] = Convert.ToByte("0x" + hexStr[i], 16);
                     }
-                    dtime3.Stop();
-                    dtime3.Start();
+                    connectionTimer.Stop();
+                    connectionTimer.Start();
                     obj.com.Write(HEX, 0, hexStr.Length);
                     System.Timers.Timer timetask = new System.Timers.Timer(1000);
                     timetask.Elapsed += new ElapsedEventHandler(DisconnectTiming);
@@ -2802,8 +2802,8 @@ namespace LORBELIX.ViewModel.Main
                                     {
                                         HEX[i] = Convert.ToByte("0x" + hexStr[i], 16);
                                     }
-                                    dtime3.Stop();
-                                    dtime3.Start();
+                                    connectionTimer.Stop();
+                                    connectionTimer.Start();
                                     obj.com.Write(HEX, 0, hexStr.Length);
                                 }
                                 catch (Exception)
@@ -2928,8 +2928,8 @@ namespace LORBELIX.ViewModel.Main
                     {
                         HEX[i] = Convert.ToByte("0x" + hexStr[i], 16);
                     }
-                    dtime3.Stop();
-                    dtime3.Start();
+                    connectionTimer.Stop();
+                    connectionTimer.Start();
                     try
                     {
                         obj.com.Write(HEX, 0, hexStr.Length);
@@ -2992,8 +2992,8 @@ namespace LORBELIX.ViewModel.Main
                     {
                         HEX[i] = Convert.ToByte("0x" + hexStr[i], 16);
                     }
-                    dtime3.Stop();
-                    dtime3.Start();
+                    connectionTimer.Stop();
+                    connectionTimer.Start();
                     try
                     {
                         obj.com.Write(HEX, 0, hexStr.Length);
@@ -3119,7 +3119,7 @@ namespace LORBELIX.ViewModel.Main
         }
         #endregion 移除屏蔽
         #region 采样按钮
-        private DispatcherTimer dtimer2 = new DispatcherTimer();
+        private DispatcherTimer samplingTimer = new DispatcherTimer();
         public BaseCommand sampling;
         public BaseCommand Sampling
         {
@@ -3137,11 +3137,11 @@ namespace LORBELIX.ViewModel.Main
                                 {
                                     try
                                     {
-                                        dtimer2.Interval =
+                                        samplingTimer.Interval =
                                             new TimeSpan(0, 0, 0, 0, 100);
-                                        dtimer2.Tick += Sampling_function;
+                                        samplingTimer.Tick += Sampling_function;
                                         obj.Sampling_status = 1;
-                                        dtimer2.Start();
+                                        samplingTimer.Start();
                                         Start_sampling = "结束采样";
                                         //开始采样按钮按下时是否禁止其它按钮
                                         StartButtonStateFalse();
@@ -3157,7 +3157,7 @@ namespace LORBELIX.ViewModel.Main
                                     {
                                         obj.Sampling_status = 1;
 
-                                        dtimer2.Start();
+                                        samplingTimer.Start();
                                         Start_sampling = "结束采样";
                                         //开始采样按钮按下时是否禁止其它按钮
                                         StartButtonStateFalse();
@@ -3172,7 +3172,7 @@ namespace LORBELIX.ViewModel.Main
                                     try
                                     {
                                         StartButtonStateTrue();
-                                        dtimer2.Stop();
+                                        samplingTimer.Stop();
 
                                         obj.Sampling_status = 2;
                                         Start_sampling = "开始采样";
@@ -3206,13 +3206,13 @@ namespace LORBELIX.ViewModel.Main
                 {
                     HEX[i] = Convert.ToByte("0x" + hexStr[i], 16);
                 }
-                dtime3.Stop();
-                dtime3.Start();
+                connectionTimer.Stop();
+                connectionTimer.Start();
                 obj.com.Write(HEX, 0, hexStr.Length);
             }
             catch
             {
-                dtimer2.Stop();
+                samplingTimer.Stop();
                 obj.Sampling_status = 2;
             }
         }
@@ -3633,8 +3633,8 @@ namespace LORBELIX.ViewModel.Main
                 if (j == HEX.Length - 1)
                     s += HEX[j].ToString("X2");
             }
-            dtime3.Stop();
-            dtime3.Start();
+            connectionTimer.Stop();
+            connectionTimer.Start();
             writedata = HEX;
             try
             {
@@ -3824,8 +3824,8 @@ namespace LORBELIX.ViewModel.Main
                         if (j == HEX.Length - 1)
                             s += HEX[j].ToString("X2");
                     }
-                    dtime3.Stop();
-                    dtime3.Start();
+                    connectionTimer.Stop();
+                    connectionTimer.Start();
                     try
                     {
                         obj.com.Write(HEX, 0, hexStr.Length);
@@ -4654,7 +4654,7 @@ namespace LORBELIX.ViewModel.Main
                         try
                         {
                             State.str_connection = State.Grating_connection_state;
-                            dtime3.Stop();
+                            connectionTimer.Stop();
                             //发射机时的退出指令
                             if (State.Grating_connection_state == 1)
                             {
@@ -4665,8 +4665,8 @@ namespace LORBELIX.ViewModel.Main
                                 {
                                     HEX[i] = Convert.ToByte("0x" + hexStr[i], 16);
                                 }
-                                dtime3.Stop();
-                                dtime3.Start();
+                                connectionTimer.Stop();
+                                connectionTimer.Start();
                                 obj.com.Write(HEX, 0, hexStr.Length);
                             }
                             //接收机时的退出指令
@@ -4679,8 +4679,8 @@ namespace LORBELIX.ViewModel.Main
                                 {
                                     HEX[i] = Convert.ToByte("0x" + hexStr[i], 16);
                                 }
-                                dtime3.Stop();
-                                dtime3.Start();
+                                connectionTimer.Stop();
+                                connectionTimer.Start();
                                 obj.com.Write(HEX, 0, hexStr.Length);
                             }
                         }
@@ -4715,7 +4715,7 @@ namespace LORBELIX.ViewModel.Main
                                 Login.ShowDialog();
 
                             }
-                            dtime4.Start();
+                            loginTimer.Start();
 
                         }
                         else
@@ -4723,7 +4723,7 @@ namespace LORBELIX.ViewModel.Main
                             Permissions = "Collapsed";
                             LoginContact = "登录";
                             LoginContactIcon = "  \uE612";
-                            dtime4.Stop();
+                            loginTimer.Stop();
                         }
 
                     });
@@ -4791,8 +4791,8 @@ namespace LORBELIX.ViewModel.Main
                 if (j == HEX.Length - 1)
                     s += HEX[j].ToString("X2");
             }
-            dtime3.Stop();
-            dtime3.Start();
+            connectionTimer.Stop();
+            connectionTimer.Start();
             try
             {
                 obj.com.Write(HEX, 0, hexStr.Length);
@@ -4875,8 +4875,8 @@ namespace LORBELIX.ViewModel.Main
                 if (j == HEX.Length - 1)
                     s += HEX[j].ToString("X2");
             }
-            dtime3.Stop();
-            dtime3.Start();
+            connectionTimer.Stop();
+            connectionTimer.Start();
             try
             {
                 obj.com.Write(HEX, 0, hexStr.Length);
@@ -4944,7 +4944,7 @@ namespace LORBELIX.ViewModel.Main
                 Permissions = "Collapsed";
                 LoginContact = "登录";
                 LoginContactIcon = "  \uE612";
-                dtime4.Stop();
+                loginTimer.Stop();
             }
         }
         #endregion

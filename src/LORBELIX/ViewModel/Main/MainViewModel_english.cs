@@ -127,14 +127,14 @@ namespace LORBELIX.ViewModel.Main
                         {
                             State.Login_state = true;
                         }
-                        dtime4.Stop();
+                        loginTimer.Stop();
                         State.write_state = false;
                         State.tread_state = false;
                         State.Wdata = read();
                         State.The_port_number = Port;
                         State.interfaces = 1;
                         readWrite.Registry_Set("language", "chinese");
-                        dtime3.Stop();
+                        connectionTimer.Stop();
                         obj.com.Close();
                         WindowManager.Show("MainWindow");
                         MainToClose = true;
@@ -398,13 +398,13 @@ namespace LORBELIX.ViewModel.Main
                             {
                                 Permissions = "Collapsed";
                             }
-                            dtime4.Elapsed += new System.Timers.ElapsedEventHandler(Count);
-                            dtime4.AutoReset = true;
+                            loginTimer.Elapsed += new System.Timers.ElapsedEventHandler(Count);
+                            loginTimer.AutoReset = true;
                             if (State.Login_state)
                             {
                                 LoginContact = "Log out";
                                 LoginContactIcon = "  \uE647";
-                                dtime4.Start();
+                                loginTimer.Start();
                             }
                             else
                             {
@@ -436,8 +436,8 @@ namespace LORBELIX.ViewModel.Main
                             timer.Interval = TimeSpan.FromMilliseconds(100);
                             timer.Tick += new EventHandler(readports);
                             timer.Start();
-                            dtime3.Interval = TimeSpan.FromMilliseconds(500);
-                            dtime3.Tick += new EventHandler(Connection_status);
+                            connectionTimer.Interval = TimeSpan.FromMilliseconds(500);
+                            connectionTimer.Tick += new EventHandler(Connection_status);
                             SerialPorttext = ports;
                             Port = ports[0];
                             if (State.interfaces == 1 && State.Wdata != null)
@@ -481,18 +481,18 @@ namespace LORBELIX.ViewModel.Main
             {
             }
         }
-        private void Connection_status(object senfer, EventArgs e)
+        private void Connection_status(object sender, EventArgs e)
         {
             try
             {
                 if (State.Grating_connection_state == 1)
                 {
-                    if (state1 - state2 >= 3)
+                    if (heartbeatsSent - repliesReceived >= 3)
                     {
                         Grating_state_text = "Grating not connected";
                         Connection_state_color = "Gray";
                     }
-                    state1++;
+                    heartbeatsSent++;
                     string[] strr1 = "F4 50 01 00 33 95".Trim().Split(' ');
                     Byte[] buffer = new Byte[strr1.Length];
                     for (int j = 0; j < strr1.Length; j++)
@@ -510,12 +510,12 @@ namespace LORBELIX.ViewModel.Main
                 }
                 else if (State.Grating_connection_state == 2)
                 {
-                    if (state1 - state2 >= 3)
+                    if (heartbeatsSent - repliesReceived >= 3)
                     {
                         Grating_state_text = "Grating not connected";
                         Connection_state_color = "Gray";
                     }
-                    state1++;
+                    heartbeatsSent++;
                     string[] strr1 = "F4 40 01 00 32 50".Trim().Split(' ');
                     Byte[] buffer = new Byte[strr1.Length];
                     for (int j = 0; j < strr1.Length; j++)
@@ -755,7 +755,7 @@ namespace LORBELIX.ViewModel.Main
                     {
                         buffer1[j] = (byte)Convert.ToInt32("0x" + strr[j], 16);
                     }
-                    dtime3.Stop();dtime3.Start();
+                    connectionTimer.Stop();connectionTimer.Start();
                     obj.com.Write(buffer1, 0, strr.Length);
                     #endregion 光栅发射器
                     Thread.Sleep(250);
@@ -774,7 +774,7 @@ namespace LORBELIX.ViewModel.Main
                         {
                             buffer[j] = (byte)Convert.ToInt32("0x" + strr1[j], 16);
                         }
-                        dtime3.Stop(); dtime3.Start();
+                        connectionTimer.Stop(); connectionTimer.Start();
                         obj.com.Write(buffer, 0, strr1.Length);
                         #endregion 光栅接收器
                     }
@@ -794,7 +794,7 @@ namespace LORBELIX.ViewModel.Main
                 disconnected = false;
                 Please_connection = "Visible";
                 On_the_line = "Collapsed";
-                dtime3.Stop();
+                connectionTimer.Stop();
                 #region 发射器发送停止数据
                 string[] strr = "F4 50 06 00 31 A5".Trim().Split(' ');
                 Byte[] buffer1 = new Byte[strr.Length];
@@ -802,8 +802,8 @@ namespace LORBELIX.ViewModel.Main
                 {
                     buffer1[j] = (byte)Convert.ToInt32("0x" + strr[j], 16);
                 }
-                dtime3.Stop();
-                dtime3.Start();
+                connectionTimer.Stop();
+                connectionTimer.Start();
                 obj.com.Write(buffer1, 0, strr.Length);
                 #endregion 发射器发送停止数据
                 //断开反馈
@@ -852,8 +852,8 @@ namespace LORBELIX.ViewModel.Main
                                 {
                                     buffer1[j] = (byte)Convert.ToInt32("0x" + strr[j], 16);
                                 }
-                                dtime3.Stop();
-                                dtime3.Start();
+                                connectionTimer.Stop();
+                                connectionTimer.Start();
                                 obj.com.Write(buffer1, 0, strr.Length);
                                 #endregion 发射器发送连接信息
                             }
@@ -886,7 +886,7 @@ namespace LORBELIX.ViewModel.Main
                 disconnected = false;
                 Please_connection = "Visible";
                 On_the_line = "Collapsed";
-                dtime3.Stop();
+                connectionTimer.Stop();
                 #region 接收器发送断开命令
                 string[] strr = "F4 40 06 00 30 60".Trim().Split(' ');
                 Byte[] buffer1 = new Byte[strr.Length];
@@ -894,8 +894,8 @@ namespace LORBELIX.ViewModel.Main
                 {
                     buffer1[j] = (byte)Convert.ToInt32("0x" + strr[j], 16);
                 }
-                dtime3.Stop();
-                dtime3.Start();
+                connectionTimer.Stop();
+                connectionTimer.Start();
                 obj.com.Write(buffer1, 0, strr.Length);
                 #endregion 接收器发送断开命令
 
@@ -941,8 +941,8 @@ namespace LORBELIX.ViewModel.Main
                                 {
                                     buffer1[j] = (byte)Convert.ToInt32("0x" + strr[j], 16);
                                 }
-                                dtime3.Stop();
-                                dtime3.Start();
+                                connectionTimer.Stop();
+                                connectionTimer.Start();
                                 obj.com.Write(buffer1, 0, strr.Length);
                                 #endregion 接收器发送连接命令
                             }
@@ -1020,8 +1020,8 @@ namespace LORBELIX.ViewModel.Main
                     {
                         buffer1[j] = (byte)Convert.ToInt32("0x" + strr[j], 16);
                     }
-                    dtime3.Stop();
-                    dtime3.Start();
+                    connectionTimer.Stop();
+                    connectionTimer.Start();
                     try
                     {
                         obj.com.Write(buffer1, 0, strr.Length);
@@ -1083,8 +1083,8 @@ namespace LORBELIX.ViewModel.Main
                     {
                         buffer1[j] = (byte)Convert.ToInt32("0x" + strr[j], 16);
                     }
-                    dtime3.Stop();
-                    dtime3.Start();
+                    connectionTimer.Stop();
+                    connectionTimer.Start();
                     try
                     {
                         obj.com.Write(buffer1, 0, strr.Length);
@@ -1243,23 +1243,23 @@ namespace LORBELIX.ViewModel.Main
                                 if (obj.Sampling_status == 0)
                                 {
                                     StartButtonState();
-                                    dtimer2.Interval = TimeSpan.FromMilliseconds(100);
-                                    dtimer2.Tick += new EventHandler(Sampling_function);
+                                    samplingTimer.Interval = TimeSpan.FromMilliseconds(100);
+                                    samplingTimer.Tick += new EventHandler(Sampling_function);
                                     obj.Sampling_status = 1;
-                                    dtimer2.Start();
+                                    samplingTimer.Start();
                                     Start_sampling = "End sampling";
                                 }
                                 else if (obj.Sampling_status == 2)
                                 {
                                     StartButtonState();
                                     obj.Sampling_status = 1;
-                                    dtimer2.Start();
+                                    samplingTimer.Start();
                                     Start_sampling = "End sampling";
                                 }
                                 else if (obj.Sampling_status == 1)
                                 {
                                     StartButtonState();
-                                    dtimer2.Stop();
+                                    samplingTimer.Stop();
                                     obj.Sampling_status = 2;
                                     Start_sampling = "Start sampling";
                                 }
@@ -1289,14 +1289,14 @@ namespace LORBELIX.ViewModel.Main
                 {
                     buffer1[j] = (byte)Convert.ToInt32("0x" + strr[j], 16);
                 }
-                dtime3.Stop();
-                dtime3.Start();
+                connectionTimer.Stop();
+                connectionTimer.Start();
                 obj.com.Write(buffer1, 0, strr.Length);
                 #endregion 接收器发送采样信号
             }
             catch
             {
-                dtimer2.Stop();
+                samplingTimer.Stop();
                 obj.Sampling_status = 2;
             }
         }
@@ -1588,10 +1588,10 @@ namespace LORBELIX.ViewModel.Main
                 {
                     if (queue.Count > 0)
                     {
-                        if (state1 - state1 < 3)
+                        if (heartbeatsSent - heartbeatsSent < 3)
                         {
-                            state1 = 0;
-                            state2 = 0;
+                            heartbeatsSent = 0;
+                            repliesReceived = 0;
                         }
                         Byte[] buffer;
                         lock (queue) buffer = queue.Dequeue();
@@ -1628,20 +1628,20 @@ namespace LORBELIX.ViewModel.Main
                                                 Disable = true;
                                                 Grating_state_text = "Grating connected";
                                                 Connection_state_color = "#54eb7d";
-                                                state2++;
+                                                repliesReceived++;
                                                 if (Connect_the_grating == "Connect the grating")
                                                 {
                                                     ConnectionButtonState();
                                                     State.Grating_connection_state = 1;
                                                     Permissions_launch = "Visible";
                                                     Permissions_main = "Collapsed";
-                                                    state1 = 0;
+                                                    heartbeatsSent = 0;
                                                     Grating_state_text = "Grating connected";
                                                     Connection_state_color = "#54eb7d";
-                                                    state2 = 0;
+                                                    repliesReceived = 0;
                                                     Connect_the_grating = "Disconnect";
-                                                    dtime3.Stop();
-                                                    dtime3.Start();
+                                                    connectionTimer.Stop();
+                                                    connectionTimer.Start();
                                                     Successful_connection_status = false;
                                                     On_the_line = "Collapsed";
                                                     Please_connection = "Visible";
@@ -1708,7 +1708,7 @@ namespace LORBELIX.ViewModel.Main
                                                 }
                                                 Grating_state_text = "Grating connected";
                                                 Connection_state_color = "#54eb7d";
-                                                state2++;
+                                                repliesReceived++;
                                                 obj.writedata = str1.Split(' ');
                                                 Echodata_launch();
                                                 break;
@@ -1731,18 +1731,18 @@ namespace LORBELIX.ViewModel.Main
                                                 Disable = true;
                                                 Grating_state_text = "Grating connected";
                                                 Connection_state_color = "#54eb7d";
-                                                state2++;
+                                                repliesReceived++;
                                                 if (Connect_the_grating == "Connect the grating")
                                                 {
                                                     ConnectionButtonState();
                                                     Grating_state_text = "Grating connected";
                                                     Connection_state_color = "#54eb7d";
-                                                    state1 = 0;
-                                                    state2 = 0;
+                                                    heartbeatsSent = 0;
+                                                    repliesReceived = 0;
                                                     State.Grating_connection_state = 2;
                                                     Connect_the_grating = "Disconnect";
-                                                    dtime3.Stop();
-                                                    dtime3.Start();
+                                                    connectionTimer.Stop();
+                                                    connectionTimer.Start();
                                                     Successful_connection_status = false;
                                                     On_the_line = "Collapsed";
                                                     Please_connection = "Visible";
@@ -1795,7 +1795,7 @@ namespace LORBELIX.ViewModel.Main
                                                 }
                                                 Grating_state_text = "Grating connected";
                                                 Connection_state_color = "#54eb7d";
-                                                state2++;
+                                                repliesReceived++;
                                                 obj.writedata = str1.Split(' ');
                                                 Echodata_receive();
                                                 break;
@@ -1804,7 +1804,7 @@ namespace LORBELIX.ViewModel.Main
                                                     //采样得到的遮挡状态
                                                     Grating_state_text = "Grating connected";
                                                     Connection_state_color = "#54eb7d";
-                                                    state2++;
+                                                    repliesReceived++;
                                                     int shield_bit = Channel_number_receive / 32 + (Channel_number_receive % 32 != 0 ? 1 : 0);
                                                     string time = "";
                                                     for (int i = 0; i < shield_bit; i++)
@@ -2130,8 +2130,8 @@ namespace LORBELIX.ViewModel.Main
             #endregion
             #endregion
             //发送文件信息
-            dtime3.Stop();
-            dtime3.Start();
+            connectionTimer.Stop();
+            connectionTimer.Start();
             try
             {
                 obj.com.Write(buffer, 0, strr.Length);
@@ -2334,8 +2334,8 @@ namespace LORBELIX.ViewModel.Main
                     }
                     #endregion
                     #endregion
-                    dtime3.Stop();
-                    dtime3.Start();
+                    connectionTimer.Stop();
+                    connectionTimer.Start();
                     try
                     {
                         obj.com.Write(buffer, 0, strr.Length);
@@ -3092,7 +3092,7 @@ namespace LORBELIX.ViewModel.Main
                         try
                         {
                             State.str_connection = State.Grating_connection_state;
-                            dtime3.Stop();
+                            connectionTimer.Stop();
                             if (State.Grating_connection_state == 1)
                             {
                                 #region 发射器发送停止数据
@@ -3102,8 +3102,8 @@ namespace LORBELIX.ViewModel.Main
                                 {
                                     buffer1[j] = (byte)Convert.ToInt32("0x" + strr[j], 16);
                                 }
-                                dtime3.Stop();
-                                dtime3.Start();
+                                connectionTimer.Stop();
+                                connectionTimer.Start();
                                 obj.com.Write(buffer1, 0, strr.Length);
                                 #endregion 发射器发送停止数据
                             }
@@ -3116,8 +3116,8 @@ namespace LORBELIX.ViewModel.Main
                                 {
                                     buffer1[j] = (byte)Convert.ToInt32("0x" + strr[j], 16);
                                 }
-                                dtime3.Stop();
-                                dtime3.Start();
+                                connectionTimer.Stop();
+                                connectionTimer.Start();
                                 obj.com.Write(buffer1, 0, strr.Length);
                                 #endregion 接收器发送停止数据
                             }
@@ -3167,7 +3167,7 @@ namespace LORBELIX.ViewModel.Main
                                 window.DataContext = login;
                                 window.ShowDialog();
                             }
-                            dtime4.Start();
+                            loginTimer.Start();
                         }
                         else
                         {
@@ -3175,7 +3175,7 @@ namespace LORBELIX.ViewModel.Main
                             LoginContact = "Login";
 
                             LoginContactIcon = "  \uE612";
-                            dtime4.Stop();
+                            loginTimer.Stop();
                         }
                     });
                 }
@@ -3247,8 +3247,8 @@ namespace LORBELIX.ViewModel.Main
             }
             #endregion
 
-            dtime3.Stop();
-            dtime3.Start();
+            connectionTimer.Stop();
+            connectionTimer.Start();
             try
             {
                 obj.com.Write(buffer, 0, strr.Length);
@@ -3341,8 +3341,8 @@ namespace LORBELIX.ViewModel.Main
                 }
             }
             #endregion
-            dtime3.Stop();
-            dtime3.Start();
+            connectionTimer.Stop();
+            connectionTimer.Start();
             try
             {
                 obj.com.Write(buffer, 0, strr.Length);
@@ -3411,7 +3411,7 @@ namespace LORBELIX.ViewModel.Main
                 Permissions = "Collapsed";
                 LoginContact = "Login";
                 LoginContactIcon = "  \uE612";
-                dtime4.Stop();
+                loginTimer.Stop();
             }
         }
         /// <summary>
@@ -5775,8 +5775,8 @@ namespace LORBELIX.ViewModel.Main
         private Byte[] writedata;
         private int Whether_to_call;
         private bool Successful_connection_status;
-        private int state1;
-        private int state2;
+        private int heartbeatsSent;
+        private int repliesReceived;
         public event ISWriteParameter isWriteParameter;
         public delegate void ISWriteParameter();
 
@@ -5785,9 +5785,9 @@ namespace LORBELIX.ViewModel.Main
         Queue<byte[]> queue = new Queue<byte[]>();
         public ObservableCollection<MainModel_english> items = new ObservableCollection<MainModel_english>();
         #region 定时器及计时
-        private DispatcherTimer dtime3 = new DispatcherTimer();
-        System.Timers.Timer dtime4 = new System.Timers.Timer(1000);
-        DispatcherTimer dtimer2 = new DispatcherTimer();
+        private DispatcherTimer connectionTimer = new DispatcherTimer();
+        System.Timers.Timer loginTimer = new System.Timers.Timer(1000);
+        DispatcherTimer samplingTimer = new DispatcherTimer();
         #endregion
         /// <summary>
         /// 属性ItemsS
