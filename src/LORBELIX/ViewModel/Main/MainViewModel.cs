@@ -222,11 +222,7 @@ namespace LORBELIX.ViewModel.Main
         {
             get
             {
-                if (obj.sequential_set != null)
-
-                    return obj.sequential_set;
-                else
-                    return null;
+                return obj.sequential_set;
             }
             set
             {
@@ -256,10 +252,7 @@ namespace LORBELIX.ViewModel.Main
         {
             get
             {
-                if (obj.sequential_receive_set != null)
-                    return obj.sequential_receive_set;
-                else
-                    return null;
+                return obj.sequential_receive_set;
             }
             set
             {
@@ -288,10 +281,7 @@ namespace LORBELIX.ViewModel.Main
         {
             get
             {
-                if (obj.super_control_limit_set != null)
-                    return obj.super_control_limit_set;
-                else
-                    return null;
+                return obj.super_control_limit_set;
             }
             set
             {
@@ -320,10 +310,7 @@ namespace LORBELIX.ViewModel.Main
         {
             get
             {
-                if (obj.bypass_cap_set != null)
-                    return obj.bypass_cap_set;
-                else
-                    return null;
+                return obj.bypass_cap_set;
             }
             set
             {
@@ -355,10 +342,7 @@ namespace LORBELIX.ViewModel.Main
             get
             {
 
-                if (obj.bypass_undo_hysteresis_set != null)
-                    return obj.bypass_undo_hysteresis_set;
-                else
-                    return null;
+                return obj.bypass_undo_hysteresis_set;
             }
             set
             {
@@ -389,10 +373,7 @@ namespace LORBELIX.ViewModel.Main
         {
             get
             {
-                if (obj.time_limit_for_bypass_revocation_set != null)
-                    return obj.time_limit_for_bypass_revocation_set;
-                else
-                    return null;
+                return obj.time_limit_for_bypass_revocation_set;
             }
             set
             {
@@ -420,10 +401,7 @@ namespace LORBELIX.ViewModel.Main
         {
             get
             {
-                if (obj.bypass_triggers_jet_lag_set != null)
-                    return obj.bypass_triggers_jet_lag_set;
-                else
-                    return null;
+                return obj.bypass_triggers_jet_lag_set;
             }
             set
             {
@@ -466,10 +444,7 @@ namespace LORBELIX.ViewModel.Main
         {
             get
             {
-                if (obj.response_time_set != null)
-                    return obj.response_time_set;
-                else
-                    return null;
+                return obj.response_time_set;
             }
             set
             {
@@ -491,10 +466,7 @@ namespace LORBELIX.ViewModel.Main
         {
             get
             {
-                if (obj.floating_shield_num_set != null)
-                    return obj.floating_shield_num_set;
-                else
-                    return null;
+                return obj.floating_shield_num_set;
             }
             set
             {
@@ -516,10 +488,7 @@ namespace LORBELIX.ViewModel.Main
         {
             get
             {
-                if (obj.restore_conditions_set != null)
-                    return obj.restore_conditions_set;
-                else
-                    return null;
+                return obj.restore_conditions_set;
             }
             set
             {
@@ -549,10 +518,7 @@ namespace LORBELIX.ViewModel.Main
         {
             get
             {
-                if (obj.recovery_time_set != null)
-                    return obj.recovery_time_set;
-                else
-                    return null;
+                return obj.recovery_time_set;
             }
             set
             {
@@ -583,10 +549,7 @@ namespace LORBELIX.ViewModel.Main
         {
             get
             {
-                if (obj.peripheral_monitoring_set != null)
-                    return obj.peripheral_monitoring_set;
-                else
-                    return null;
+                return obj.peripheral_monitoring_set;
             }
             set
             {
@@ -702,10 +665,7 @@ namespace LORBELIX.ViewModel.Main
         {
             get
             {
-                if (obj.serialport != null)//检查集合是否为null
-                    return obj.serialport;
-                else
-                    return null;
+                return obj.serialport;
             }
             set
             {
@@ -796,10 +756,7 @@ namespace LORBELIX.ViewModel.Main
         {
             get
             {
-                if (obj.first_light_num_set != null)
-                    return obj.first_light_num_set;
-                else
-                    return null;
+                return obj.first_light_num_set;
             }
             set
             {
@@ -829,10 +786,7 @@ namespace LORBELIX.ViewModel.Main
         {
             get
             {
-                if (obj.input_sequence_set != null)
-                    return obj.input_sequence_set;
-                else
-                    return null;
+                return obj.input_sequence_set;
             }
             set
             {
@@ -863,10 +817,7 @@ namespace LORBELIX.ViewModel.Main
         {
             get
             {
-                if (obj.last_light_num_set != null)
-                    return obj.last_light_num_set;
-                else
-                    return null;
+                return obj.last_light_num_set;
             }
             set
             {
@@ -1020,10 +971,7 @@ namespace LORBELIX.ViewModel.Main
         {
             get
             {
-                if (items != null)
-                    return items;//检查集合是否为null
-                else
-                    return null;
+                return items;
             }
             set
             {
@@ -2528,12 +2476,12 @@ namespace LORBELIX.ViewModel.Main
                             a.Start();
                             //连接
                             System.Timers.Timer timetask = new System.Timers.Timer(2000);
-                            timetask.Elapsed += new ElapsedEventHandler(timing1);
+                            timetask.Elapsed += new ElapsedEventHandler(timing_connect_wait);
                             timetask.AutoReset = false;
                             timetask.Enabled = true;
                             //自动点击
                             System.Timers.Timer timetask1 = new System.Timers.Timer(3000);
-                            timetask1.Elapsed += new ElapsedEventHandler(timing);
+                            timetask1.Elapsed += new ElapsedEventHandler(timing_connect);
                             timetask1.AutoReset = false;
                             timetask1.Enabled = true;
                         }
@@ -2692,12 +2640,12 @@ namespace LORBELIX.ViewModel.Main
             }
         }
 
-        public void timing1(object source, ElapsedEventArgs e)
+        public void timing_connect_wait(object source, ElapsedEventArgs e)
         {
             Successful_connection_status = false;
         }
 
-        public void timing(object source, ElapsedEventArgs e)
+        public void timing_connect(object source, ElapsedEventArgs e)
         {
             if (!Connection_mark)
             {

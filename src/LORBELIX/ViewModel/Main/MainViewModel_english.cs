@@ -540,7 +540,7 @@ namespace LORBELIX.ViewModel.Main
         /// 等待结束后停止发送连接命令
         /// </summary>
 
-        public void timing1(object source, System.Timers.ElapsedEventArgs e)
+        public void timing_connect_wait(object source, System.Timers.ElapsedEventArgs e)
         {
 
             Successful_connection_status = false;
@@ -551,7 +551,7 @@ namespace LORBELIX.ViewModel.Main
         /// 3s连接状态不变还是断开则表示连接超时，倒计时结束自动断开串口，弹出连接状态框
         /// </summary>
 
-        public void timing(object source, System.Timers.ElapsedEventArgs e)
+        public void timing_connect(object source, System.Timers.ElapsedEventArgs e)
         {
 
             if (!Connection_mark)
@@ -718,12 +718,12 @@ namespace LORBELIX.ViewModel.Main
                                 thread1.IsBackground = true;
                                 thread1.Start();
                                 System.Timers.Timer timer = new System.Timers.Timer(2000);
-                                timer.Elapsed += new System.Timers.ElapsedEventHandler(timing1);
+                                timer.Elapsed += new System.Timers.ElapsedEventHandler(timing_connect_wait);
                                 timer.AutoReset = false;
                                 timer.Enabled = true;
                                 //等待时间
                                 System.Timers.Timer aTimer = new System.Timers.Timer(3000);
-                                aTimer.Elapsed += new System.Timers.ElapsedEventHandler(timing);
+                                aTimer.Elapsed += new System.Timers.ElapsedEventHandler(timing_connect);
                                 aTimer.AutoReset = false;
                                 aTimer.Enabled = true;
                             }
@@ -3464,11 +3464,7 @@ namespace LORBELIX.ViewModel.Main
         {
             get
             {
-                if (obj.sequential_set != null)
-                {
-                    return obj.sequential_set;
-                }
-                return null;
+                return obj.sequential_set;
             }
             set
             {
@@ -3481,11 +3477,7 @@ namespace LORBELIX.ViewModel.Main
         {
             get
             {
-                if (obj.bypass_triggers_jet_lag_set != null)
-                {
-                    return obj.bypass_triggers_jet_lag_set;
-                }
-                return null;
+                return obj.bypass_triggers_jet_lag_set;
             }
             set
             {
@@ -3498,11 +3490,7 @@ namespace LORBELIX.ViewModel.Main
         {
             get
             {
-                if (obj.input_sequence_set != null)
-                {
-                    return obj.input_sequence_set;
-                }
-                return null;
+                return obj.input_sequence_set;
             }
             set
             {
@@ -3515,11 +3503,7 @@ namespace LORBELIX.ViewModel.Main
         {
             get
             {
-                if (obj.bypass_cap_set != null)
-                {
-                    return obj.bypass_cap_set;
-                }
-                return null;
+                return obj.bypass_cap_set;
             }
             set
             {
@@ -3532,11 +3516,7 @@ namespace LORBELIX.ViewModel.Main
         {
             get
             {
-                if (obj.bypass_undo_hysteresis_set != null)
-                {
-                    return obj.bypass_undo_hysteresis_set;
-                }
-                return null;
+                return obj.bypass_undo_hysteresis_set;
             }
             set
             {
@@ -3549,11 +3529,7 @@ namespace LORBELIX.ViewModel.Main
         {
             get
             {
-                if (obj.time_limit_for_bypass_revocation_set != null)
-                {
-                    return obj.time_limit_for_bypass_revocation_set;
-                }
-                return null;
+                return obj.time_limit_for_bypass_revocation_set;
             }
             set
             {
@@ -3566,11 +3542,7 @@ namespace LORBELIX.ViewModel.Main
         {
             get
             {
-                if (obj.super_control_limit_set != null)
-                {
-                    return obj.super_control_limit_set;
-                }
-                return null;
+                return obj.super_control_limit_set;
             }
             set
             {
@@ -3583,11 +3555,7 @@ namespace LORBELIX.ViewModel.Main
         {
             get
             {
-                if (obj.sequential_receive_set != null)
-                {
-                    return obj.sequential_receive_set;
-                }
-                return null;
+                return obj.sequential_receive_set;
             }
             set
             {
@@ -3600,11 +3568,7 @@ namespace LORBELIX.ViewModel.Main
         {
             get
             {
-                if (obj.response_time_set != null)
-                {
-                    return obj.response_time_set;
-                }
-                return null;
+                return obj.response_time_set;
             }
             set
             {
@@ -3617,11 +3581,7 @@ namespace LORBELIX.ViewModel.Main
         {
             get
             {
-                if (obj.recovery_time_set != null)
-                {
-                    return obj.recovery_time_set;
-                }
-                return null;
+                return obj.recovery_time_set;
             }
             set
             {
@@ -3639,11 +3599,7 @@ namespace LORBELIX.ViewModel.Main
         {
             get
             {
-                if (obj.peripheral_monitoring_set != null)
-                {
-                    return obj.peripheral_monitoring_set;
-                }
-                return null;
+                return obj.peripheral_monitoring_set;
             }
             set
             {
@@ -4754,11 +4710,7 @@ namespace LORBELIX.ViewModel.Main
         {
             get
             {
-                if (obj.connect_the_grating != null)
-                {
-                    return obj.connect_the_grating;
-                }
-                return null;
+                return obj.connect_the_grating;
             }
             set
             {
@@ -4770,11 +4722,7 @@ namespace LORBELIX.ViewModel.Main
         {
             get
             {
-                if (obj.start_sampling != null)
-                {
-                    return obj.start_sampling;
-                }
-                return null;
+                return obj.start_sampling;
             }
             set
             {
@@ -4922,11 +4870,7 @@ namespace LORBELIX.ViewModel.Main
         {
             get
             {
-                if (obj.floating_shield_num_set != null)
-                {
-                    return obj.floating_shield_num_set;
-                }
-                return null;
+                return obj.floating_shield_num_set;
             }
             set
             {
@@ -4950,11 +4894,7 @@ namespace LORBELIX.ViewModel.Main
         {
             get
             {
-                if (obj.restore_conditions_set != null)
-                {
-                    return obj.restore_conditions_set;
-                }
-                return null;
+                return obj.restore_conditions_set;
             }
             set
             {
@@ -5150,11 +5090,7 @@ namespace LORBELIX.ViewModel.Main
         {
             get
             {
-                if (obj.serialport != null)
-                {
-                    return obj.serialport;
-                }
-                return null;
+                return obj.serialport;
             }
             set
             {
@@ -5310,11 +5246,7 @@ namespace LORBELIX.ViewModel.Main
         {
             get
             {
-                if (obj.first_light_num_set != null)
-                {
-                    return obj.first_light_num_set;
-                }
-                return null;
+                return obj.first_light_num_set;
             }
             set
             {
@@ -5342,11 +5274,7 @@ namespace LORBELIX.ViewModel.Main
         {
             get
             {
-                if (obj.last_light_num_set != null)
-                {
-                    return obj.last_light_num_set;
-                }
-                return null;
+                return obj.last_light_num_set;
             }
             set
             {
@@ -5796,11 +5724,7 @@ namespace LORBELIX.ViewModel.Main
         {
             get
             {
-                if (items != null)
-                {
-                    return items;
-                }
-                return null;
+                return items;
             }
             set
             {
