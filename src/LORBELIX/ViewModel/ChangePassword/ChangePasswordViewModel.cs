@@ -1,5 +1,6 @@
 using System;
 using System.Text;
+using System.Windows;
 using LORBELIX.ViewModel.Common;
 
 namespace LORBELIX.ViewModel.ChangePassword
@@ -43,11 +44,7 @@ namespace LORBELIX.ViewModel.ChangePassword
         {
             System.Security.Cryptography.MD5CryptoServiceProvider md5 = new System.Security.Cryptography.MD5CryptoServiceProvider();
 
-            string t2 = BitConverter.ToString(md5.ComputeHash(Encoding.Default.GetBytes(password)), 4, 2);
-
-            t2 = t2.Replace("-", "");
-
-            return t2;
+            return BitConverter.ToString(md5.ComputeHash(Encoding.Default.GetBytes(password)), 4, 2).Replace("-", "");
         }
 
         private BaseCommand reset_Password;
@@ -60,7 +57,7 @@ namespace LORBELIX.ViewModel.ChangePassword
                     reset_Password = new BaseCommand((o) =>
                     {
                         readWrite.Registry_Set("user", MD5Encrypt16("123456"));
-                        System.Windows.MessageBox.Show("重置成功！", " ", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.None);
+                        MessageBox.Show("重置成功！", " ", MessageBoxButton.OK, MessageBoxImage.None);
 
                         ChangePasswordToClose = true;
                     });
@@ -84,7 +81,7 @@ namespace LORBELIX.ViewModel.ChangePassword
                         {
                             if (NewPassword == "")
                             {
-                                 System.Windows.MessageBox.Show("新密码不能为空！", " ", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.None);
+                                 MessageBox.Show("新密码不能为空！", " ", MessageBoxButton.OK, MessageBoxImage.None);
                                 return;
                             }
                             else
@@ -92,26 +89,26 @@ namespace LORBELIX.ViewModel.ChangePassword
                                 if (readWrite.Registry_get("user").Equals(MD5Encrypt16(OriginalPassword)))
                                 {
                                     readWrite.Registry_Set("user", MD5Encrypt16(NewPassword));
-                                    System.Windows.MessageBox.Show("修改成功！", " ", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.None);
+                                    MessageBox.Show("修改成功！", " ", MessageBoxButton.OK, MessageBoxImage.None);
                                     ChangePasswordToClose = true;
 
                                 }
                                 else if(readWrite.Registry_get("admin").Equals(MD5Encrypt16(OriginalPassword)))
                                 {
                                     readWrite.Registry_Set("admin", MD5Encrypt16(NewPassword));
-                                    System.Windows.MessageBox.Show("修改成功！", " ", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.None);
+                                    MessageBox.Show("修改成功！", " ", MessageBoxButton.OK, MessageBoxImage.None);
                                     ChangePasswordToClose = true;
                                 }
                                 else
                                 {
-                                    System.Windows.MessageBox.Show("原密码错误！", " ", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.None);
+                                    MessageBox.Show("原密码错误！", " ", MessageBoxButton.OK, MessageBoxImage.None);
                                 }
                             }
 
                         }
                         else
                         {
-                            System.Windows.MessageBox.Show("两次输入密码不一致！", " ", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.None);
+                            MessageBox.Show("两次输入密码不一致！", " ", MessageBoxButton.OK, MessageBoxImage.None);
 
                         }
                     });
@@ -134,7 +131,7 @@ namespace LORBELIX.ViewModel.ChangePassword
                         {
                             if (NewPassword == "")
                             {
-                                System.Windows.MessageBox.Show("新密码不能为空！", " ", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.None);
+                                MessageBox.Show("新密码不能为空！", " ", MessageBoxButton.OK, MessageBoxImage.None);
                                 return;
                             }
                             else
@@ -142,26 +139,26 @@ namespace LORBELIX.ViewModel.ChangePassword
                                 if (readWrite.Registry_get("user").Equals(MD5Encrypt16(OriginalPassword)))
                                 {
                                     readWrite.Registry_Set("user", MD5Encrypt16(NewPassword));
-                                    System.Windows.MessageBox.Show("修改成功！", " ", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.None);
+                                    MessageBox.Show("修改成功！", " ", MessageBoxButton.OK, MessageBoxImage.None);
                                     ChangePasswordToClose = true;
 
                                 }
                                 else if(readWrite.Registry_get("admin").Equals(MD5Encrypt16(OriginalPassword)))
                                 {
                                     readWrite.Registry_Set("admin", MD5Encrypt16(NewPassword));
-                                    System.Windows.MessageBox.Show("修改成功！", " ", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.None);
+                                    MessageBox.Show("修改成功！", " ", MessageBoxButton.OK, MessageBoxImage.None);
                                     ChangePasswordToClose = true;
                                 }
                                 else
                                 {
-                                    System.Windows.MessageBox.Show("原密码错误！", " ", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.None);
+                                    MessageBox.Show("原密码错误！", " ", MessageBoxButton.OK, MessageBoxImage.None);
                                 }
                             }
 
                         }
                         else
                         {
-                            System.Windows.MessageBox.Show("两次输入密码不一致！", " ", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.None);
+                            MessageBox.Show("两次输入密码不一致！", " ", MessageBoxButton.OK, MessageBoxImage.None);
 
                         }
                     });
@@ -178,7 +175,7 @@ namespace LORBELIX.ViewModel.ChangePassword
                 {
                     return obj.OriginalPassword;
                 }
-                else;
+                else
                 {
                     return "";
                 }
@@ -199,7 +196,7 @@ namespace LORBELIX.ViewModel.ChangePassword
                 {
                     return obj.NewPassword;
                 }
-                else;
+                else
                 {
                     return "";
                 }
@@ -220,7 +217,7 @@ namespace LORBELIX.ViewModel.ChangePassword
                 {
                     return obj.ConfirmPassword;
                 }
-                else;
+                else
                 {
                     return "";
                 }

@@ -1,6 +1,7 @@
 using System;
 using System.Configuration;
 using System.Text;
+using System.Windows;
 using LORBELIX.ViewModel.Common;
 
 namespace LORBELIX.ViewModel.ChangePassword
@@ -15,11 +16,7 @@ namespace LORBELIX.ViewModel.ChangePassword
         {
             System.Security.Cryptography.MD5CryptoServiceProvider md5 = new System.Security.Cryptography.MD5CryptoServiceProvider();
 
-            string t2 = BitConverter.ToString(md5.ComputeHash(Encoding.Default.GetBytes(password)), 4, 2);
-
-            t2 = t2.Replace("-", "");
-
-            return t2;
+            return BitConverter.ToString(md5.ComputeHash(Encoding.Default.GetBytes(password)), 4, 2).Replace("-", "");
         }
 
         private BaseCommand reset_Password;
@@ -32,7 +29,7 @@ namespace LORBELIX.ViewModel.ChangePassword
                     reset_Password = new BaseCommand((o) =>
                     {
                         readWrite.Registry_Set("user", MD5Encrypt16("123456"));
-                        System.Windows.MessageBox.Show("Reset succeeded！", " ", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.None);
+                        MessageBox.Show("Reset succeeded！", " ", MessageBoxButton.OK, MessageBoxImage.None);
 
                         ChangePasswordToClose = true;
                     });
@@ -87,7 +84,7 @@ namespace LORBELIX.ViewModel.ChangePassword
                         {
                             if (NewPassword == "")
                             {
-                                 System.Windows.MessageBox.Show("The new password cannot be empty！", " ", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.None);
+                                 MessageBox.Show("The new password cannot be empty！", " ", MessageBoxButton.OK, MessageBoxImage.None);
                                 return;
                             }
                             else
@@ -95,19 +92,19 @@ namespace LORBELIX.ViewModel.ChangePassword
                                 if (readWrite.Registry_get("user").Equals(MD5Encrypt16(OriginalPassword)))
                                 {
                                     readWrite.Registry_Set("user", MD5Encrypt16(NewPassword));
-                                    System.Windows.MessageBox.Show("Modify the success！", " ", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.None);
+                                    MessageBox.Show("Modify the success！", " ", MessageBoxButton.OK, MessageBoxImage.None);
                                     ChangePasswordToClose = true;
 
                                 }
                                 else if(readWrite.Registry_get("admin").Equals(MD5Encrypt16(OriginalPassword)))
                                 {
                                     readWrite.Registry_Set("admin", MD5Encrypt16(NewPassword));
-                                    System.Windows.MessageBox.Show("Modify the success！", " ", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.None);
+                                    MessageBox.Show("Modify the success！", " ", MessageBoxButton.OK, MessageBoxImage.None);
                                     ChangePasswordToClose = true;
                                 }
                                 else
                                 {
-                                    System.Windows.MessageBox.Show("The old password is incorrect！", " ", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.None);
+                                    MessageBox.Show("The old password is incorrect！", " ", MessageBoxButton.OK, MessageBoxImage.None);
                                 }
                                 ConfigurationManager.RefreshSection("appSettings");
                             }
@@ -115,7 +112,7 @@ namespace LORBELIX.ViewModel.ChangePassword
                         }
                         else
                         {
-                            System.Windows.MessageBox.Show("The two passwords are different！", " ", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.None);
+                            MessageBox.Show("The two passwords are different！", " ", MessageBoxButton.OK, MessageBoxImage.None);
 
                         }
                     });
@@ -138,7 +135,7 @@ namespace LORBELIX.ViewModel.ChangePassword
                         {
                             if (NewPassword == "")
                             {
-                                System.Windows.MessageBox.Show("The new password cannot be empty！", " ", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.None);
+                                MessageBox.Show("The new password cannot be empty！", " ", MessageBoxButton.OK, MessageBoxImage.None);
                                 return;
                             }
                             else
@@ -146,19 +143,19 @@ namespace LORBELIX.ViewModel.ChangePassword
                                 if (readWrite.Registry_get("user").Equals(MD5Encrypt16(OriginalPassword)))
                                 {
                                     readWrite.Registry_Set("user", MD5Encrypt16(NewPassword));
-                                    System.Windows.MessageBox.Show("Modify the success！", " ", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.None);
+                                    MessageBox.Show("Modify the success！", " ", MessageBoxButton.OK, MessageBoxImage.None);
                                     ChangePasswordToClose = true;
 
                                 }
                                 else if(readWrite.Registry_get("admin").Equals(MD5Encrypt16(OriginalPassword)))
                                 {
                                     readWrite.Registry_Set("admin", MD5Encrypt16(NewPassword));
-                                    System.Windows.MessageBox.Show("Modify the success！", " ", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.None);
+                                    MessageBox.Show("Modify the success！", " ", MessageBoxButton.OK, MessageBoxImage.None);
                                     ChangePasswordToClose = true;
                                 }
                                 else
                                 {
-                                    System.Windows.MessageBox.Show("The old password is incorrect！", " ", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.None);
+                                    MessageBox.Show("The old password is incorrect！", " ", MessageBoxButton.OK, MessageBoxImage.None);
                                 }
                                 ConfigurationManager.RefreshSection("appSettings");
                             }
@@ -166,7 +163,7 @@ namespace LORBELIX.ViewModel.ChangePassword
                         }
                         else
                         {
-                            System.Windows.MessageBox.Show("The two passwords are different！", " ", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.None);
+                            MessageBox.Show("The two passwords are different！", " ", MessageBoxButton.OK, MessageBoxImage.None);
 
                         }
                     });
@@ -183,7 +180,7 @@ namespace LORBELIX.ViewModel.ChangePassword
                 {
                     return obj.OriginalPassword;
                 }
-                else;
+                else
                 {
                     return "";
                 }
@@ -204,7 +201,7 @@ namespace LORBELIX.ViewModel.ChangePassword
                 {
                     return obj.NewPassword;
                 }
-                else;
+                else
                 {
                     return "";
                 }
@@ -225,7 +222,7 @@ namespace LORBELIX.ViewModel.ChangePassword
                 {
                     return obj.ConfirmPassword;
                 }
-                else;
+                else
                 {
                     return "";
                 }
