@@ -1,5 +1,3 @@
-using LORBELIX.ViewModel.Login;
-
 namespace LORBELIX.ViewModel.ForgetPassword
 {
     class ForgetPasswordModel

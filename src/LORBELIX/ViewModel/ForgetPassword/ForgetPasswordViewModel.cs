@@ -1,4 +1,3 @@
-using LORBELIX.ViewModel.Login;
 using LORBELIX.ViewModel.Common;
 using System;
 using System.Text;
@@ -12,7 +11,7 @@ namespace LORBELIX.ViewModel.ForgetPassword
         public BaseCommand forgetpassword_Loaded;
         public BaseCommand forgetpasswordClick;
         ReadWrite readWrite = new ReadWrite();
-        LoginModel obj = new LoginModel();
+        ForgetPasswordModel obj = new ForgetPasswordModel();
 
         public bool ForgetPasswordToClose
         {

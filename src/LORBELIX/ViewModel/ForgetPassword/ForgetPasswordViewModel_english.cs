@@ -1,5 +1,4 @@
 using LORBELIX.ViewModel.Common;
-using LORBELIX.ViewModel.Login;
 using System;
 using System.Text;
 using System.Windows;
@@ -12,7 +11,7 @@ namespace LORBELIX.ViewModel.ForgetPassword
         public BaseCommand forgetpassword_Loaded;
         public BaseCommand forgetpasswordClick;
         ReadWrite readWrite = new ReadWrite();
-        LoginModel_english obj = new LoginModel_english();
+        ForgetPasswordModel_english obj = new ForgetPasswordModel_english();
 
         public bool ForgetPasswordToClose
         {
