@@ -2,10 +2,10 @@ using System.ComponentModel;
 
 namespace LORBELIX.ViewModel.Common
 {
-    public abstract class NotificationObject : System.ComponentModel.INotifyPropertyChanged
+    public abstract class NotificationObject : INotifyPropertyChanged
     {
 
-        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        public event PropertyChangedEventHandler PropertyChanged;
 
         public void RaisePropertyChanged(string propertyName)
         {

@@ -35,11 +35,10 @@ namespace LORBELIX.ViewModel.Common
         /// <returns></returns>
         public string Registry_get(string s)
         {
-            string s1 = "";
             //读取注册表
             RegistryKey LocalMachine = Registry.LocalMachine;
             RegistryKey retkey = LocalMachine.OpenSubKey(@"software\LORBELIX");
-            s1 = retkey.GetValue(s).ToString();
+            string s1 = retkey.GetValue(s).ToString();
             retkey.Close();
             LocalMachine.Close();
             return s1;
@@ -52,9 +51,7 @@ namespace LORBELIX.ViewModel.Common
         {
             RegistryKey LocalMachine = Registry.LocalMachine;
             RegistryKey retkey = LocalMachine.OpenSubKey("SOFTWARE");
-            string[] subkeyNames;
-
-            subkeyNames = retkey.GetSubKeyNames();
+            string[] subkeyNames = retkey.GetSubKeyNames();
 
             foreach (string keyName in subkeyNames)
             {

@@ -21,11 +21,7 @@ namespace LORBELIX.ViewModel.Common
         /// <returns></returns>
         private IValidationExceptionHandler GetValidationExceptionHandler()
         {
-            if (AssociatedObject.DataContext is IValidationExceptionHandler)
-            {
-                return AssociatedObject.DataContext as IValidationExceptionHandler;
-            }
-            return null;
+            return AssociatedObject.DataContext as IValidationExceptionHandler;
         }
 
         private void OnValidationError(object sender, ValidationErrorEventArgs e)

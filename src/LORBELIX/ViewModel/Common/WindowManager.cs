@@ -18,10 +18,9 @@ namespace LORBELIX.ViewModel.Common
             }
         }
 
-        public static Type getT(string key)
+        public static Type GetWindowType(string key)
         {
-            Type t = (Type)_RegisterWindow[key];
-            return t;
+            return (Type)_RegisterWindow[key];
         }
 
         public static void Register(string key, Type t)
@@ -41,7 +40,7 @@ namespace LORBELIX.ViewModel.Common
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        public static void Show1(string key)
+        public static void ShowDialog(string key)
         {
             if (_RegisterWindow.ContainsKey(key))
             {
@@ -68,7 +67,7 @@ namespace LORBELIX.ViewModel.Common
                 window.Show();
             }
         }
-        public static bool flag(string key)
+        public static bool IsRegistered(string key)
         {
             return _RegisterWindow.ContainsKey(key);
         }

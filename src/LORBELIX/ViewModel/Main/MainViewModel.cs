@@ -4656,9 +4656,9 @@ namespace LORBELIX.ViewModel.Main
                             LoginViewModel loginViewModel = new LoginViewModel();
                             loginViewModel._loginState += LoginStateChange;
                             loginViewModel._loginStateadmin += LoginStateChangeadmin;
-                            if (WindowManager.flag("Login"))
+                            if (WindowManager.IsRegistered("Login"))
                             {
-                                Window Login = (Window)Activator.CreateInstance(WindowManager.getT("Login"));
+                                Window Login = (Window)Activator.CreateInstance(WindowManager.GetWindowType("Login"));
                                 Login.DataContext = loginViewModel;
                                 Login.ShowDialog();
 

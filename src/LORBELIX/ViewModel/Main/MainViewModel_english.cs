@@ -3161,9 +3161,9 @@ namespace LORBELIX.ViewModel.Main
                             login._loginState += new LoginState_english(LoginStateChange);
                             login._loginStateadmin += LoginStateChangeadmin;
                            
-                            if (WindowManager.flag("Login_english"))
+                            if (WindowManager.IsRegistered("Login_english"))
                             {
-                                var window = (Window)Activator.CreateInstance(WindowManager.getT("Login_english"));
+                                var window = (Window)Activator.CreateInstance(WindowManager.GetWindowType("Login_english"));
                                 window.DataContext = login;
                                 window.ShowDialog();
                             }
