@@ -2,14 +2,14 @@ using System.Windows.Controls;
 
 namespace LORBELIX.ViewModel.Common
 {
-     class AugleRangeValidationRule1: ValidationRule
+    class TimeLimitForBypassRevocationValidationRule : ValidationRule
     {
         public override ValidationResult Validate(object value, System.Globalization.CultureInfo cultureInfo)
         {
             double d = 0;
             if (double.TryParse(value.ToString(), out d))
             {
-                if (d >= 20 && d <= 1201)
+                if (d >= 1 && d <= 3601)
                     return new ValidationResult(true, null);
                 return new ValidationResult(false, null);
             }

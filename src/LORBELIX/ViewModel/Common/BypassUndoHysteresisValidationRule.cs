@@ -2,7 +2,7 @@ using System.Windows.Controls;
 
 namespace LORBELIX.ViewModel.Common
 {
-    class AugleRangeValidationRule2 : ValidationRule
+    class BypassUndoHysteresisValidationRule : ValidationRule
     {
         public override ValidationResult Validate(object value, System.Globalization.CultureInfo cultureInfo)
         {
