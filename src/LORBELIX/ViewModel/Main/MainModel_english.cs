@@ -96,7 +96,7 @@ namespace LORBELIX.ViewModel.Main
         }
 
         public int light_num { get; set; }
-        new public bool Flag
+        public bool Flag
         {
             get { return flag; }
             set
