@@ -36,6 +36,7 @@ namespace LORBELIX.ViewModel.Main
         private bool disconnected;
         private bool disconnect;
         private DispatcherTimer ShowTimer;
+        private DispatcherTimer portsTimer;
         private bool Initialization;
         private int time;
         private bool Connection_mark;
@@ -140,6 +141,7 @@ namespace LORBELIX.ViewModel.Main
                     }
                     catch (Exception)
                     {
+                        MessageBox.Show("切换语言失败！", " ", MessageBoxButton.OK, MessageBoxImage.None);
                     }
                 }));
             }
@@ -169,7 +171,7 @@ namespace LORBELIX.ViewModel.Main
         {
             get { return version_information ?? (version_information = new BaseCommand(o =>
             {
-                MessageBox.Show("2.1", "版本信息", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+                MessageBox.Show("2.3", "版本信息", MessageBoxButton.OK, MessageBoxImage.Asterisk);
             })); }
         }
         public BaseCommand contact_us;
@@ -2311,11 +2313,11 @@ namespace LORBELIX.ViewModel.Main
                         Thread thread = new Thread(ReadQueue);
                         thread.IsBackground = true;
                         thread.Start();
-                        var timer = new DispatcherTimer();
+                        portsTimer = new DispatcherTimer();
                         ports = SerialPort.GetPortNames();
-                        timer.Interval = TimeSpan.FromMilliseconds(100);
-                        timer.Tick += readports;
-                        timer.Start();
+                        portsTimer.Interval = TimeSpan.FromMilliseconds(100);
+                        portsTimer.Tick += readports;
+                        portsTimer.Start();
 
                         connectionTimer.Elapsed += new ElapsedEventHandler(Connection_status);
                         connectionTimer.AutoReset = true;
@@ -4603,6 +4605,8 @@ namespace LORBELIX.ViewModel.Main
                         {
                             State.str_connection = State.Grating_connection_state;
                             connectionTimer.Stop();
+                            ShowTimer?.Stop();
+                            portsTimer?.Stop();
                             //发射机时的退出指令
                             if (State.Grating_connection_state == 1)
                             {
@@ -4663,7 +4667,8 @@ namespace LORBELIX.ViewModel.Main
                                 Login.ShowDialog();
 
                             }
-                            loginTimer.Start();
+                            if (LoginContact == "退出登录")
+                                loginTimer.Start();
 
                         }
                         else

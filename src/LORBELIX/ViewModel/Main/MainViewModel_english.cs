@@ -211,7 +211,7 @@ namespace LORBELIX.ViewModel.Main
                 {
                     version_information = new BaseCommand(o =>
                     {
-                        MessageBox.Show("2.1", "Version information", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+                        MessageBox.Show("2.3", "Version information", MessageBoxButton.OK, MessageBoxImage.Asterisk);
                     }
                     );
                 }
@@ -431,15 +431,19 @@ namespace LORBELIX.ViewModel.Main
                             Thread thread = new Thread(ReadQueue);
                             thread.IsBackground = true;
                             thread.Start();
-                            DispatcherTimer timer = new DispatcherTimer();
+                            portsTimer = new DispatcherTimer();
                             ports = SerialPort.GetPortNames();
-                            timer.Interval = TimeSpan.FromMilliseconds(100);
-                            timer.Tick += new EventHandler(readports);
-                            timer.Start();
+                            portsTimer.Interval = TimeSpan.FromMilliseconds(100);
+                            portsTimer.Tick += new EventHandler(readports);
+                            portsTimer.Start();
                             connectionTimer.Interval = TimeSpan.FromMilliseconds(500);
                             connectionTimer.Tick += new EventHandler(Connection_status);
                             SerialPorttext = ports;
-                            Port = ports[0];
+                            try
+                            {
+                                Port = ports[0];
+                            }
+                            catch { }
                             if (State.interfaces == 1 && State.Wdata != null)
                             {
                                 Port = State.The_port_number;
@@ -1588,7 +1592,7 @@ namespace LORBELIX.ViewModel.Main
                 {
                     if (queue.Count > 0)
                     {
-                        if (heartbeatsSent - heartbeatsSent < 3)
+                        if (heartbeatsSent - repliesReceived < 3)
                         {
                             heartbeatsSent = 0;
                             repliesReceived = 0;
@@ -3093,6 +3097,8 @@ namespace LORBELIX.ViewModel.Main
                         {
                             State.str_connection = State.Grating_connection_state;
                             connectionTimer.Stop();
+                            ShowTimer?.Stop();
+                            portsTimer?.Stop();
                             if (State.Grating_connection_state == 1)
                             {
                                 #region 发射器发送停止数据
@@ -3167,7 +3173,8 @@ namespace LORBELIX.ViewModel.Main
                                 window.DataContext = login;
                                 window.ShowDialog();
                             }
-                            loginTimer.Start();
+                            if (LoginContact == "Log out")
+                                loginTimer.Start();
                         }
                         else
                         {
@@ -5696,6 +5703,7 @@ namespace LORBELIX.ViewModel.Main
         private bool ReceiverReadMark;
         private bool disconnected;
         private DispatcherTimer ShowTimer;
+        private DispatcherTimer portsTimer;
         private int time;
         private bool Connection_mark;
         private bool Write_by_judgment;
