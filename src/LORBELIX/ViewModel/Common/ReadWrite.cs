@@ -15,10 +15,11 @@ namespace LORBELIX.ViewModel.Common
             try
             {
                 RegistryKey LocalMachine = Registry.LocalMachine;
-                LocalMachine.CreateSubKey(@"software\LORBELIX");
-                RegistryKey aimdir = LocalMachine.OpenSubKey(@"software\LORBELIX", true);
-                aimdir.SetValue(flag, s);
-                aimdir.Close();
+                LocalMachine.CreateSubKey(@"software\LORBELIX").Close();
+                using (RegistryKey aimdir = LocalMachine.OpenSubKey(@"software\LORBELIX", true))
+                {
+                    aimdir.SetValue(flag, s);
+                }
                 LocalMachine.Close();
             }
             catch (Exception)
@@ -55,7 +56,7 @@ namespace LORBELIX.ViewModel.Common
 
             foreach (string keyName in subkeyNames)
             {
-                if (string.Equals(keyName, "LORBELIX", StringComparison.OrdinalIgnoreCase) && retkey.OpenSubKey(keyName).GetValue("admin") != null)
+                if (string.Equals(keyName, "LORBELIX", StringComparison.OrdinalIgnoreCase) && Registry.GetValue(retkey.Name + @"\" + keyName, "admin", null) != null)
                 {
                     retkey.Close();
                     LocalMachine.Close();

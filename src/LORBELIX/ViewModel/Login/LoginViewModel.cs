@@ -140,8 +140,7 @@ namespace LORBELIX.ViewModel.Login
                         }
                         catch (Exception)
                         {
-
-
+                            MessageBox.Show("登录失败！", " ", MessageBoxButton.OK, MessageBoxImage.Error);
                         }
                     });
                 }

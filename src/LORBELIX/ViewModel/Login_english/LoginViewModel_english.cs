@@ -140,8 +140,7 @@ namespace LORBELIX.ViewModel.Login_english
                         }
                         catch (Exception)
                         {
-
-
+                            MessageBox.Show("Login failed！", " ", MessageBoxButton.OK, MessageBoxImage.Error);
                         }
                     });
                 }
